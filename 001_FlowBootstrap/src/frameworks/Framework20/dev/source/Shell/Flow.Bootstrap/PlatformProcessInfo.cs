@@ -1,0 +1,9 @@
+using System.Diagnostics;
+
+namespace Flow {
+    class PlatformProcessInfo {
+        public string InstanceID { get; set; }
+        public int PackageID { get; set; }
+        public System.Diagnostics.Process PlatformProcess { get; set; }
+    }
+}

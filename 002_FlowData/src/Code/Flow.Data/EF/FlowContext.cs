@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace Flow.Data
+{
+    public partial class FlowContext : DbContext
+    {
+    }
+}

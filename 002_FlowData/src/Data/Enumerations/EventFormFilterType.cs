@@ -1,0 +1,11 @@
+namespace Flow.Data
+{
+    public enum EventFormFilterType
+    {
+        [EnumDescription("Includes")]
+        Includes = 1,
+
+        [EnumDescription("Excludes")]
+        Excludes = 2,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Flow.Data
+{
+    public enum FormCommentDisplayType
+    {
+        NotDisplayed = 0,
+        First = 1,
+        Last = 2,
+        All = 3,
+    }
+}

@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+using Flow.Data;
+
+namespace Flow.Data
+{
+    #region EventTriggerRefreshTriggerLocks
+    
+    public class EventTriggerRefreshTriggerLocks
+    {
+        [JsonProperty("lrt")]
+        public bool LockRefreshTrigger { get; set; }
+    }
+    #endregion
+}

@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+using Flow.Data;
+
+namespace Flow.Data
+{
+    #region MeasureCalculationDependancyLocks
+    
+    public class MeasureCalculationDependancyLocks
+    {
+    }
+    #endregion
+}

@@ -1,0 +1,41 @@
+namespace Flow.Data
+{
+	public enum EntityType
+	{
+		Connection = 1,
+		Engine = 2,
+		TimeScheme = 3,
+		Metric = 4,
+		Measure = 5,
+		ReportFolder = 6,
+		DashboardLoop = 7,
+		Dashboard = 8,
+		Chart = 9,
+		Form = 10,
+		EventScheme = 11,
+		EventAttribute = 12,
+		MetricFolder = 13,
+		MessageEngine = 14,
+		MessageChannel = 15,
+		MessageDefinition = 16,
+		NotificationServer = 17,
+		TemplateMeasure = 18,
+		TemplateMetric = 19,
+		TemplateMetricFolder = 20,
+		TemplateFolder = 21,
+		TemplateEventScheme = 22,
+		TemplateEventAttribute = 23,
+		IntegrationEngine = 24,
+		Consumer = 25,
+		Server = 26,
+		TemplateServer = 27,
+		Platform = 28,
+		Shift = 29,
+		ModelAttribute = 30,
+		Limit = 31,
+		Enumeration = 32,
+		EnumerationGroup = 33,
+		Pallete = 34,
+		Function = 35
+	}
+}

@@ -1,0 +1,30 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.ComponentModel.DataAnnotations;
+using Newtonsoft.Json;
+
+namespace Flow.Data
+{
+    public class ConnectionProperty
+    {
+        [Key]
+        public int ConnectionPropertyID { get; set; }
+        public int ConnectionID { get; set; }
+        [Column(TypeName = "int")]
+        public PropertyType PropertyTypeID { get; set; }
+        [Column(TypeName = "nvarchar(128)")]
+        public string DataType { get; set; }
+        [Column(TypeName = "nvarchar(128)")]
+        public string Name { get; set; }
+        [Column(TypeName = "nvarchar(128)")]
+        public string Label { get; set; }
+        [Column(TypeName = "nvarchar(max)")]
+        public string Value { get; set; }
+        public bool Readonly { get; set; }
+        public int DisplayOrder { get; set; }
+        public int? TemplateID { get; set; }
+        public bool Lock { get; set; }
+
+        [ForeignKey("ConnectionID"), InverseProperty("ConnectionProperties")]
+        public virtual Connection Connection { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Flow.Data
+{
+    public class LogMessageDefinition
+    {
+        public long LogMessageDefinitionID { get; set; }
+        public int LevelID { get; set; }
+        public DateTime DateTime { get; set; }
+        public int UsernameID { get; set; }
+        public int MessageDefinitionID { get; set; }
+        public int LogTypeID { get; set; }
+        public string? Message { get; set; }
+
+        public virtual LogType LogType { get; set; } = null!;
+        public virtual MessageDefinition MessageDefinition { get; set; } = null!;
+        public virtual Username Username { get; set; } = null!;
+    }
+}

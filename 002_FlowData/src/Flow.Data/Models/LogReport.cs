@@ -1,0 +1,17 @@
+namespace Flow.Data
+{
+    public class LogReport
+    {
+        public long LogReportID { get; set; }
+        public int LevelID { get; set; }
+        public DateTime DateTime { get; set; }
+        public int UsernameID { get; set; }
+        public int ReportID { get; set; }
+        public int LogTypeID { get; set; }
+        public string? Message { get; set; }
+
+        public virtual LogType LogType { get; set; } = null!;
+        public virtual Report Report { get; set; } = null!;
+        public virtual Username Username { get; set; } = null!;
+    }
+}

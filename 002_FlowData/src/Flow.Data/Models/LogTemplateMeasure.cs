@@ -1,0 +1,16 @@
+namespace Flow.Data
+{
+    public class LogTemplateMeasure
+    {
+        public long LogTemplateMeasureID { get; set; }
+        public int LevelID { get; set; }
+        public DateTime DateTime { get; set; }
+        public int UsernameID { get; set; }
+        public int TemplateMeasureID { get; set; }
+        public int LogTypeID { get; set; }
+        public string? Message { get; set; }
+
+        public virtual LogType LogType { get; set; } = null!;
+        public virtual Username Username { get; set; } = null!;
+    }
+}

@@ -1,0 +1,5 @@
+namespace Flow.Data.Models {
+    public class RequestError {
+        public string Message { get; set; }
+    }
+}

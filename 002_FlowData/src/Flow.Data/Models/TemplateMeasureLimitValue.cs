@@ -1,0 +1,5 @@
+namespace Flow.Data.Models {
+    public class TemplateMeasureLimitValue : MeasureLimitValue {
+        public int TemplateServerID { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Flow.Data.Models {
+    public class TemplateMeasureLimitValueProperty : MeasureLimitValueProperty {
+        public int TemplateServerID { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Flow.Data.Models {
+    public class TemplateMeasureProperty : MeasureProperty {
+        public int TemplateServerID { get; set; }
+    }
+}

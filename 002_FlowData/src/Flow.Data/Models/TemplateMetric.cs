@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using System;
+
+namespace Flow.Data.Models {
+    public class TemplateMetric : Metric {
+        [JsonProperty ("r")]
+        public DateTime? Released { get; set; }
+
+        [JsonProperty ("tsid")]
+        public int? TemplateServerID { get; set; }
+
+        [JsonProperty ("tstid")]
+        public int? TemplateServerTemplateID { get; set; }
+
+        [JsonProperty ("lck")]
+        public string Locks { get; set; }
+    }
+}

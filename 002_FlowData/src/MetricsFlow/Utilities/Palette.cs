@@ -1,0 +1,6 @@
+namespace Flow.Data.Models
+{
+    public class Palette
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace Flow.Data
+{
+    public class EnumerationConnectionProperty
+    {
+        public int EnumerationConnectionPropertyID { get; set; }
+        public int EnumerationConnectionID { get; set; }
+        public PropertyType PropertyTypeID { get; set; } = default!;
+        public string? DataType { get; set; }
+        public string Name { get; set; }=default!;
+        public string Label { get; set; } = default!;
+        public string? Value { get; set; }
+        public bool Readonly { get; set; }
+        public int DisplayOrder { get; set; }
+
+        public virtual EnumerationConnection EnumerationConnection { get; set; } = default!;
+    }
+}

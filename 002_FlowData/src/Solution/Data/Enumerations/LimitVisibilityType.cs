@@ -1,0 +1,7 @@
+namespace Flow.Data
+{
+    public enum LimitVisibilityType
+    {
+        Latest = 1,
+    }
+}

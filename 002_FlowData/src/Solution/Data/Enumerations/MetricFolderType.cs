@@ -1,0 +1,9 @@
+namespace Flow.Data
+{
+    public enum MetricFolderType
+    {
+        ModelMetricFolder = 1,
+        TemplateMetricFolder = 2,
+        TemplateFolder = 3,
+    }
+}

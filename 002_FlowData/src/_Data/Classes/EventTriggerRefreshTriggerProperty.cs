@@ -1,0 +1,21 @@
+namespace Flow.Data
+{
+    using System;
+    
+    public partial class EventTriggerRefreshTriggerProperty
+    {
+        public int EventTriggerRefreshTriggerPropertyID { get; set; }
+        public int EventTriggerRefreshTriggerID { get; set; }
+        public PropertyType PropertyTypeID { get; set; }
+        public string DataType { get; set; }
+        public string Name { get; set; }
+        public string Label { get; set; }
+        public string Value { get; set; }
+        public bool Readonly { get; set; }
+        public int DisplayOrder { get; set; }
+        public Nullable<int> TemplateID { get; set; }
+        public bool Lock { get; set; }
+    
+        public virtual EventTriggerRefreshTrigger EventTriggerRefreshTrigger { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Flow.Data
+{
+    public partial class LimitProperty
+    {
+        public int LimitPropertyID { get; set; }
+        public int LimitID { get; set; }
+        public PropertyType PropertyTypeID { get; set; }
+        public string DataType { get; set; }
+        public string Name { get; set; }
+        public string Label { get; set; }
+        public string Value { get; set; }
+        public bool Readonly { get; set; }
+        public int DisplayOrder { get; set; }
+    
+        public virtual Limit Limit { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Flow.Data
+{
+    using System;
+    
+    public partial class LogEngine
+    {
+        public long LogEngineID { get; set; }
+        public int LevelID { get; set; }
+        public System.DateTime DateTime { get; set; }
+        public int UsernameID { get; set; }
+        public int EngineID { get; set; }
+        public int LogTypeID { get; set; }
+        public string Message { get; set; }
+    
+        public virtual Engine Engine { get; set; }
+        public virtual LogType LogType { get; set; }
+        public virtual Username Username { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Flow.Plugin.Consumer
+{
+    public class Property
+    {
+        public int PropertyID { get; set; }
+        public PropertyType PropertyTypeID { get; set; }
+        public string DataType { get; set; }
+        public string Name { get; set; }
+        public string Label { get; set; }
+        public string Value { get; set; }
+        public bool Readonly { get; set; }
+        public int DisplayOrder { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Consumer
+{
+    public interface ICanPersistVariables : IConsumerPlugin, Flow.Plugin.Integration.IIntegration
+    {
+        void SetWorkingDirectory(string workingDirectory);
+    }
+}

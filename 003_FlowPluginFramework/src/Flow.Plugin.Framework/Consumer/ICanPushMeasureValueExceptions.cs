@@ -1,0 +1,9 @@
+using Newtonsoft.Json.Linq;
+
+namespace Flow.Plugin.Consumer
+{
+    public interface ICanPushMeasureValueExceptions : IConsumerPlugin, Flow.Plugin.Integration.IIntegration
+    {
+        void PushMeasureValueExceptions(JObject job);
+    }
+}

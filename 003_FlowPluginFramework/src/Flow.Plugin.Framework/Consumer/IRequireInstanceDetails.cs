@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Consumer
+{
+    public interface IRequireInstanceDetails : IConsumerPlugin, Flow.Plugin.Integration.IIntegration
+    {
+        void SetInstanceDetails(string instanceDetails);
+    }
+}

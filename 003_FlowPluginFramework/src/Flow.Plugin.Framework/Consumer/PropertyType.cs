@@ -1,0 +1,11 @@
+namespace Flow.Plugin.Consumer
+{
+    public enum PropertyType
+    {
+        Configuration = 1,
+        Command = 2,
+        Status = 3,
+        Hidden = 4,
+        DesignOnly = 5
+    }
+}

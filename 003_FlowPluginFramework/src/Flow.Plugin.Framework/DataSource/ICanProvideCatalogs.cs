@@ -1,0 +1,7 @@
+namespace Flow.Plugin.DataSource
+{
+    public interface ICanProvideCatalogs : IDataSourcePlugin, Flow.Plugin.Integration.IIntegration
+    {
+        IEnumerable<Catalog> GetCatalogs();
+    }
+}

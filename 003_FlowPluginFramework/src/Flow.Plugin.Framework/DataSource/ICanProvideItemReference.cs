@@ -1,0 +1,7 @@
+namespace Flow.Plugin.DataSource
+{
+    public interface ICanProvideItemReference
+    {
+        string GetItemReference(Item Item);
+    }
+}

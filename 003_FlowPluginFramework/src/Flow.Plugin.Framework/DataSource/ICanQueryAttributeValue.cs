@@ -1,0 +1,7 @@
+namespace Flow.Plugin.DataSource
+{
+    public interface ICanQueryAttributeValue : IDataSourcePlugin, Flow.Plugin.Integration.IIntegration
+    {
+        AttributeValue QueryAttributeValue(DateTime timeStamp);
+    }
+}

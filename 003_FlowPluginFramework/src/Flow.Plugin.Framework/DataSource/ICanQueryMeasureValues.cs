@@ -1,0 +1,7 @@
+namespace Flow.Plugin.DataSource
+{
+    public interface ICanQueryMeasureValues : ICanQueryMeasureValue, IDataSourcePlugin, Flow.Plugin.Integration.IIntegration
+    {
+        void PreQueryMeasureValues(DateTime periodStart, DateTime periodEnd, double resolution, int timeout);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.DataSource
+{
+    public interface IRequireInstanceDetails : IDataSourcePlugin, Flow.Plugin.Integration.IIntegration
+    {
+        void SetInstanceDetails(string instanceDetails);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Framework
+{
+    public interface ICanTest
+    {
+        TestResult Test();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Framework
+{
+    public interface IPropertyTargetAttribute
+    {
+        Enum GetPropertyTargets();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Flow.Plugin.Limit
+{
+    [Flags()]
+    public enum InputSourceType
+    {
+        Constant = 1,
+        Measure = 2,
+        TemplateMeasure = 3,
+    }
+}

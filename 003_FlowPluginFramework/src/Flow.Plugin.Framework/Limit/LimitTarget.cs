@@ -1,0 +1,10 @@
+namespace Flow.Plugin.Limit
+{
+    [Flags()]
+    public enum LimitTarget
+    {
+        Limit = 1,
+        MeasureLimit = 2,
+        MeasureLimitValue = 4
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.NotificationServer
+{
+    public interface ICanReceiveMessages : INotificationServerPlugin, System.IDisposable
+    {
+        ReceivedMessages Receive();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Flow.Plugin.NotificationServer
+{
+    [Flags]
+    public enum NotificationServerTarget
+    {
+        NotificationServer = 1,
+        MessageDefinition = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Realtime
+{
+    public interface ICanProvideFriendlyDetails : IRealtime, Flow.Plugin.Integration.IIntegration
+    {
+        string GetFriendlyDetails(string name, string connectionType, string measureValue);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Realtime
+{
+    public interface ICanProvideItemReference
+    {
+        string GetItemReference(Item Item);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Realtime
+{
+    public interface ICanQueryRawData : IRealtime, Flow.Plugin.Integration.IIntegration
+    {
+        IEnumerable<RawValue> QueryRawData(DateTime periodStart, DateTime periodEnd);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Realtime
+{
+    public interface ICanUpdateTagMetaData
+    {
+        event EventHandler<TagMetaDataChangedEventArgs> TagMetaDataChanged;
+    }
+}

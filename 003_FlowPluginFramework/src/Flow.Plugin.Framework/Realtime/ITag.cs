@@ -1,0 +1,7 @@
+namespace Flow.Plugin.Realtime
+{
+    public interface ITag : INamespaceObject
+    {
+        string Reference { get; set; }
+    }
+}

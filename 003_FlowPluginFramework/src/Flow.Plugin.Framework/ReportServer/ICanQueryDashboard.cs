@@ -1,0 +1,7 @@
+namespace Flow.Plugin.ReportServer
+{
+    public interface ICanQueryDashboard : ISupportDashboard, IReportServerPlugin
+    {
+        bool IsDashboardPublished(Dashboard Dashboard);
+    }
+}

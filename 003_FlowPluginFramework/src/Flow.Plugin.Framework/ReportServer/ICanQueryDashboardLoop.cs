@@ -1,0 +1,7 @@
+namespace Flow.Plugin.ReportServer
+{
+    public interface ICanQueryDashboardLoop : ISupportDashboardLoop, IReportServerPlugin
+    {
+        bool IsDashboardLoopPublished(DashboardLoop DashboardLoop);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Flow.Plugin.ReportServer
+{
+    public interface ICanQueryReport : ISupportReport, IReportServerPlugin
+    {
+        bool IsReportPublished(Report Report);
+    }
+}

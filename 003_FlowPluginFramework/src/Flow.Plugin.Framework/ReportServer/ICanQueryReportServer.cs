@@ -1,0 +1,7 @@
+namespace Flow.Plugin.ReportServer
+{
+    public interface ICanQueryReportServer : IReportServerPlugin
+    {
+        bool IsReportServerDeployed();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Flow.Plugin.ReportServer
+{
+    public interface ICanQueryReportServerTemplate : ISupportReportServerTemplate, IReportServerPlugin
+    {
+        bool IsReportServerTemplatePublished();
+        bool IsReportServerTemplateReportSpecific();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using Flow.Plugin.DataSource;
+
+namespace Flow.Plugin.Realtime;
+
+[Serializable]
+public class Period : Flow.Plugin.DataSource.Period
+{
+}
