@@ -1,0 +1,6 @@
+namespace Flow.Plugin
+{
+    public interface INamespaceObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Flow.Plugin.Integration
+{
+    public interface IIntegration
+    {
+    }
+}

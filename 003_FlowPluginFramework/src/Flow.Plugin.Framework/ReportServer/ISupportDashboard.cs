@@ -1,0 +1,6 @@
+namespace Flow.Plugin.ReportServer
+{
+    public interface ISupportDashboard
+    {
+    }
+}
