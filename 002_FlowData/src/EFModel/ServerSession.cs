@@ -14,7 +14,7 @@ public class ServerSession
 
     public DateTime Expiry { get; set; }
 
-    public virtual ReportServer Server { get; set; } = null!;
+    public virtual Server Server { get; set; } = null!;
 
     public virtual Username Username { get; set; } = null!;
 }

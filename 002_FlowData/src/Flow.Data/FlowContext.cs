@@ -1,8 +1,6 @@
 using Flow.Data;
 using Flow.Logging;
-using Flow.Packaging;
 using Flow.Plugin.Limit;
-using Flow.Utilities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Internal;
 using Newtonsoft.Json;
@@ -20,7 +18,6 @@ namespace Flow.Data
     public partial class FlowContext : DbContext
     {
         private TimeZoneInfo _timeZoneInfo = null;
-        private static Dictionary<int, (int, Type)> _limitTypes;
 
         public string GetDataSourceInstanceDetails(string DataSourceName)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using System.Data.Common;
-using Flow.Software.Logging;
 
 namespace Flow.Data
 {
@@ -129,6 +128,11 @@ namespace Flow.Data
         public virtual DbSet<MeasureAggregation> MeasureAggregations { get; set; } = null!;
         public virtual DbSet<MeasureCalculation> MeasureCalculations { get; set; } = null!;
         public virtual DbSet<MeasureCalculationDependancy> MeasureCalculationDependancies { get; set; } = null!;
+        public virtual DbSet<Package> Packages { get; set; } = null!;
+        public virtual DbSet<Platform> Platforms { get; set; } = null!;
+        public virtual DbSet<SystemProperty> SystemProperties { get; set; } = null!;
+        public virtual DbSet<TimePeriod> TimePeriods { get; set; } = null!;
+        public virtual DbSet<TimePeriodTimeScheme> TimePeriodTimeSchemes { get; set; } = null!;
 
         public DateTime GetToDate(DateTime fromDate, TimeScheme timeScheme, IntervalType intervalType, int futureIntervals = 0)
         {

@@ -56,6 +56,6 @@ namespace Flow.Data.Models
         /// Bit 16 - Group Limits Only, Bit 8 - Locks Time Scheme, Bit 4 - Locks Event Scheme, Bit 2 - Locks Limit, Bit 1 - Lock Measure 
         /// </summary>
         [JsonProperty("lck")]
-        public MeasureLimitLocks Locks { get; set; }  = 0;
+        public int Locks { get; set; }  = 0;
     }
 }

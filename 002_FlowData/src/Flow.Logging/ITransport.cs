@@ -1,0 +1,7 @@
+namespace Flow.Logging
+{
+    public interface ITransport
+    {
+        void Write(Level level, string message);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Flow.Logging
+{
+    public enum Level
+    {
+        Debug,
+        Info,
+        Warning,
+        Error
+    }
+}
