@@ -11,6 +11,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using File = System.IO.File;
 
 namespace Flow
 {

@@ -1,0 +1,38 @@
+using System.Net;
+using System.Net.Sockets;
+using Microsoft.Extensions.Hosting;
+
+namespace Flow.Tests;
+
+// Starts the Bootstrap's own web host (Program.BuildWebHost + Startup) on a free loopback port.
+public sealed class BootstrapHost : IDisposable
+{
+    public IHost Host { get; }
+    public HttpClient Client { get; }
+    public int Port { get; }
+
+    public BootstrapHost(params string[] extraArgs)
+    {
+        Port = FreePort();
+        Program.Args = new[] { "-port", Port.ToString() }.Concat(extraArgs).ToArray();
+        Host = Program.BuildWebHost(Program.Args);
+        Host.Start();
+        Client = new HttpClient { BaseAddress = new Uri($"http://localhost:{Port}/flow-software/flow/") };
+    }
+
+    public static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    public void Dispose()
+    {
+        Client.Dispose();
+        Host.StopAsync().Wait();
+        Host.Dispose();
+    }
+}
