@@ -15,7 +15,7 @@ namespace Flow.Data
         [ForeignKey("ChartID"), InverseProperty("ChartComponents")]
         public virtual Chart Chart { get; set; }
 
-        [InverseProperty("ChartComponentDetailChartComponent")]
+        [InverseProperty("ChartComponent")]
         public virtual ChartComponentDetail ChartComponentDetailChartComponent { get; set; }
 
         [InverseProperty("Parent")]

@@ -15,7 +15,7 @@ namespace Flow.Data
         [ForeignKey("ChartComponentID"), InverseProperty("ChartItems")]
         public virtual ChartComponent ChartComponent { get; set; }
 
-        [InverseProperty("ChartItemDetailChartItem")]
+        [InverseProperty("ChartItem")]
         public virtual ChartItemDetail ChartItemDetailChartItem { get; set; }
 
         [InverseProperty("Parent")]
