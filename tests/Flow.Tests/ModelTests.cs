@@ -27,6 +27,5 @@ public class ModelTests
             var mapped = entityType.GetProperties().Select(p => p.GetColumnName(storeObject)).OrderBy(c => c).ToArray();
             Assert.Equal(mapped, columns);
         }
-
     }
 }
