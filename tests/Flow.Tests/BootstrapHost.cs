@@ -11,8 +11,12 @@ public sealed class BootstrapHost : IDisposable
     public HttpClient Client { get; }
     public int Port { get; }
 
+    public static readonly string Folder = "/var/lib/Northwind Labs/Flow/Bootstrap";
+    public static readonly string SettingsPath = Path.Combine(Folder, "Platforms.settings");
+
     public BootstrapHost(params string[] extraArgs)
     {
+        System.IO.File.Delete(SettingsPath);
         Port = FreePort();
         Program.Args = new[] { "-port", Port.ToString() }.Concat(extraArgs).ToArray();
         Host = Program.BuildWebHost(Program.Args);
@@ -34,5 +38,6 @@ public sealed class BootstrapHost : IDisposable
         Client.Dispose();
         Host.StopAsync().Wait();
         Host.Dispose();
+        System.IO.File.Delete(SettingsPath);
     }
 }

@@ -228,7 +228,7 @@ namespace Flow
                 integratedSecurity = !containsUserNameAndPassword;
             }
 
-            connectionDetail.Properties.TryGetValue(EncryptPropertyKey, out encryptValue);
+            encryptValue = connectionDetail.Properties.GetValueOrDefault(EncryptPropertyKey, encryptValue);
             connectionDetail.Properties.TryGetValue(TrustServerCertificatePropertyKey, out trustServerCertificateValue);
             connectionDetail.Properties.TryGetValue(HostNameInCertificatePropertyKey, out hostNameInCertificateValue);
 
