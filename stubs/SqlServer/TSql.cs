@@ -21,6 +21,7 @@ internal static class TSql
         // SET NOCOUNT ON, SET IMPLICIT_TRANSACTIONS OFF, SET IDENTITY_INSERT [X] ON ...
         sql = Regex.Replace(sql, @"\bSET\s+\w+(\s+[\w.\[\]]+)?\s+(ON|OFF)\b\s*;?", "", Options);
         sql = Regex.Replace(sql, @"(?<![\w'])N'", "'");
+        sql = Regex.Replace(sql, @"\b0x([0-9A-Fa-f]+)\b", "X'$1'");
         sql = Regex.Replace(sql, @"\bOFFSET\s+(\S+)\s+ROWS\s+FETCH\s+NEXT\s+(\S+)\s+ROWS\s+ONLY\b", "LIMIT $2 OFFSET $1", Options);
 
         // SELECT TOP(n) ... → SELECT ... LIMIT n, at the end of that SELECT

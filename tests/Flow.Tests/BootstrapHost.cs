@@ -14,9 +14,20 @@ public sealed class BootstrapHost : IDisposable
     public static readonly string Folder = "/var/lib/Northwind Labs/Flow/Bootstrap";
     public static readonly string SettingsPath = Path.Combine(Folder, "Platforms.settings");
 
-    public BootstrapHost(params string[] extraArgs)
+    static BootstrapHost()
     {
-        System.IO.File.Delete(SettingsPath);
+        // as Program.Main does
+        Logging.Logger.Transports.Add(new Logging.Transports.ConsoleTransport());
+    }
+
+    public BootstrapHost(params string[] extraArgs) : this(false, extraArgs)
+    {
+    }
+
+    public BootstrapHost(bool keepSettings, params string[] extraArgs)
+    {
+        if (!keepSettings)
+            System.IO.File.Delete(SettingsPath);
         Port = FreePort();
         Program.Args = new[] { "-port", Port.ToString() }.Concat(extraArgs).ToArray();
         Host = Program.BuildWebHost(Program.Args);
