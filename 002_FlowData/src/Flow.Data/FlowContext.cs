@@ -23,7 +23,7 @@ namespace Flow.Data
         {
             List<object> Administrators = new List<object>();
 
-            foreach (Username Element in Groups.Where(e => e.Name == "Administrators").SelectMany(e => e.GroupsUsernames.Select(el => el.Username)))
+            foreach (Username Element in Groups.Where(e => e.Name == "Administrators").SelectMany(e => e.GroupsUsernames.Select(el => el.Username)).Include(e => e.UsernameProperties))
             {
                 string Email = "";
                 UsernameProperty EmailProperty = Element.UsernameProperties.FirstOrDefault((UsernameProperty element) => element.Name == nameof(Email));

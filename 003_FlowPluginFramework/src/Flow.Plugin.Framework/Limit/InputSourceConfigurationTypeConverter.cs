@@ -1,13 +1,11 @@
 using System.ComponentModel;
 using System.Globalization;
-using System.Xml.Serialization;
+using Newtonsoft.Json.Linq;
 
 namespace Flow.Plugin.Limit
 {
     public class InputSourceConfigurationTypeConverter : TypeConverter
     {
-        private static readonly XmlSerializer serializer = new XmlSerializer(typeof(InputSourceConfiguration));
-
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
             return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
@@ -15,10 +13,15 @@ namespace Flow.Plugin.Limit
 
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            if (value is string xml)
+            if (value is string text)
             {
-                using var reader = new StringReader(xml);
-                return serializer.Deserialize(reader);
+                JObject json = JObject.Parse(text);
+                return new InputSourceConfiguration
+                {
+                    InputSourceType = json[nameof(InputSourceConfiguration.InputSourceType)]?.ToObject<InputSourceType>() ?? default,
+                    InputSourceID = json[nameof(InputSourceConfiguration.InputSourceID)]?.ToObject<int?>(),
+                    Value = json[nameof(InputSourceConfiguration.Value)]?.ToObject<double?>()
+                };
             }
 
             return base.ConvertFrom(context, culture, value);
