@@ -432,6 +432,12 @@ namespace Flow.Data.Models
 				this.FormGroupMeasures.Add(formGroupMeasure);
 			}
 
+			foreach (FormProperty formProperty in newTemplateServerEntities.FormProperties)
+			{
+				formProperty.TemplateServerID = templateServerID;
+				this.FormProperties.Add(formProperty);
+			}
+
 			foreach (ReportFolder reportFolder in newTemplateServerEntities.ReportFolders)
 			{
 				reportFolder.TemplateServerID = templateServerID;
