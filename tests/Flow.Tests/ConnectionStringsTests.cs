@@ -10,7 +10,7 @@ namespace Flow.Tests;
 
 public class ConnectionStringsTests
 {
-    private static object Detail(string dataSource, string userId = "sa", string encrypt = "Optional", bool remote = false, string initialCatalog = "Flow")
+    public static object Detail(string dataSource, string userId = "sa", string encrypt = "Optional", bool remote = false, string initialCatalog = "Flow")
     {
         var properties = new Dictionary<string, string> { ["DataSource"] = dataSource, ["InitialCatalog"] = initialCatalog, ["UserID"] = userId, ["Password"] = "secret".Encrypt() };
         if (encrypt != null) properties["Encrypt"] = encrypt;

@@ -1,5 +1,4 @@
 using Flow.Data;
-using Flow.Utilities;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -24,9 +23,6 @@ public class PlatformTests
     public static string[] Running(BootstrapHost host) =>
         JObject.Parse(host.Client.GetStringAsync("bootstrap/Status").Result)["runningInstanceIDs"].ToObject<string[]>();
 
-    public static object Detail(string dataSource) =>
-        new { properties = new Dictionary<string, string> { ["DataSource"] = dataSource, ["InitialCatalog"] = "Flow", ["UserID"] = "sa", ["Password"] = "secret".Encrypt(), ["Encrypt"] = "Optional" } };
-
     // An instance database holding an active platform for this machine, its type and its package
     public static (FlowDatabase Database, Platform Platform) DeployedInstance(string instanceId, byte[] packageBinary)
     {
@@ -44,7 +40,7 @@ public class PlatformTests
         using var _ = db;
         using var console = new ConsoleCapture();
         Directory.CreateDirectory(BootstrapHost.Folder);
-        System.IO.File.WriteAllText(BootstrapHost.SettingsPath, JsonConvert.SerializeObject(new[] { Detail($"127.0.0.1,{BootstrapHost.FreePort()}"), Detail(db.DataSource) }));
+        System.IO.File.WriteAllText(BootstrapHost.SettingsPath, JsonConvert.SerializeObject(new[] { ConnectionStringsTests.Detail($"127.0.0.1,{BootstrapHost.FreePort()}"), ConnectionStringsTests.Detail(db.DataSource) }));
         using var host = new BootstrapHost(keepSettings: true);
 
         WaitFor(() => Running(host).Contains("instance-6"));
@@ -77,7 +73,7 @@ public class PlatformTests
         using var __ = db;
         using var console = new ConsoleCapture();
         Directory.CreateDirectory(BootstrapHost.Folder);
-        System.IO.File.WriteAllText(BootstrapHost.SettingsPath, JsonConvert.SerializeObject(new[] { Detail(db.DataSource) }));
+        System.IO.File.WriteAllText(BootstrapHost.SettingsPath, JsonConvert.SerializeObject(new[] { ConnectionStringsTests.Detail(db.DataSource) }));
         using var host = new BootstrapHost(keepSettings: true);
         WaitFor(() => console.Lines(StartedLine).Length == 1);
         var platformProcesses = System.Diagnostics.Process.GetProcessesByName("dotnet")
