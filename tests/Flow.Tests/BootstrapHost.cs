@@ -26,6 +26,7 @@ public sealed class BootstrapHost : IDisposable
 
     public BootstrapHost(bool keepSettings, params string[] extraArgs)
     {
+        Directory.CreateDirectory(Folder);
         if (!keepSettings)
             System.IO.File.Delete(SettingsPath);
         Port = FreePort();
