@@ -84,6 +84,14 @@ public class FlowDataTests
         Assert.Equal(U(3, 30, 23), ctx.GetToDate(U(3, 30, 12), scheme, IntervalType.Daily, 1));
         Assert.Equal(U(3, 31, 22), ctx.GetToDate(U(3, 30, 12), scheme, IntervalType.Daily, 2));
         Assert.Equal(U(3, 31, 22), ctx.GetToDate(Utc, scheme, IntervalType.Monthly, 1));
+
+        // back to winter time on 27 October: the day is 25 hours long, and 02:00-03:00 local happens twice
+        Assert.Equal(U(10, 27, 23), ctx.GetToDate(U(10, 27, 12), scheme, IntervalType.Daily, 1));
+        Assert.Equal(U(11, 2, 23), ctx.GetToDate(U(10, 23, 12), scheme, IntervalType.Weekly, 2));
+        Assert.Equal(U(10, 27, 2), ctx.GetFromDate(U(10, 27, 12), new TimeScheme { MinuteInterval = 60, HourOffset = 2 }, IntervalType.Daily));
+
+        // minutely periods start at the minute offset: :05, :20, :35, :50
+        Assert.Equal(U(7, 17, 10, 20), ctx.GetFromDate(U(7, 17, 10, 22), new TimeScheme { MinuteInterval = 15, MinuteOffset = 5 }, IntervalType.Minutely));
     }
 
     [Fact]
@@ -128,6 +136,7 @@ public class FlowDataTests
         Assert.Equal(U(3, 10, 5), ctx.GetFromDate(sundayMorning, tracked, IntervalType.Shiftly));
         Assert.Equal(U(3, 10, 13), ctx.GetToDate(sundayMorning, tracked, IntervalType.Shiftly, 1));
         Assert.Equal(U(3, 10, 21), ctx.GetToDate(sundayMorning, tracked, IntervalType.Shiftly, 2));
+        Assert.Equal(U(10, 27, 13), ctx.GetToDate(U(10, 27, 0, 30), tracked, IntervalType.Shiftly, 2)); // across the change to winter time: 14:00 local
         Assert.Throws<Exception>(() => ctx.GetShiftStart(new DateTime(2023, 12, 10, 9, 0, 0, DateTimeKind.Utc), tracked)); // before the shift scheme
     }
 

@@ -472,7 +472,8 @@ SELECT (select COUNT(*) from @GroupIds WHERE GroupID IS NOT NULL) AS GroupCount,
                 if (intervalType == IntervalType.Minutely)
                 {
                     fromDateTime = Trim(fromDate);
-                    fromDateTime = fromDateTime.AddMinutes(-timeScheme.MinuteOffset).AddMinutes(-(fromDateTime.Minute % timeScheme.MinuteInterval)).AddMinutes(timeScheme.MinuteOffset);
+                    DateTime offsetDateTime = fromDateTime.AddMinutes(-timeScheme.MinuteOffset);
+                    fromDateTime = offsetDateTime.AddMinutes(-(offsetDateTime.Minute % timeScheme.MinuteInterval)).AddMinutes(timeScheme.MinuteOffset);
                     return fromDateTime;
                 }
                 else if (intervalType == IntervalType.Hourly)
@@ -524,7 +525,7 @@ SELECT (select COUNT(*) from @GroupIds WHERE GroupID IS NOT NULL) AS GroupCount,
                     }
                     else if (timeZoneInfo.IsAmbiguousTime(fromDateTime))
                     {
-                        TimeZoneInfo.AdjustmentRule ar = adjustmentRules.FirstOrDefault(e => e.DateStart <= fromDateTime && e.DateEnd >= fromDateTime);
+                        TimeZoneInfo.AdjustmentRule ar = adjustmentRules.LastOrDefault(e => e.DateStart <= fromDateTime);
                         fromDateTime = fromDateTime.Add(ar.DaylightDelta);
                         daylightSavingsRuleApplied = true;
                     }

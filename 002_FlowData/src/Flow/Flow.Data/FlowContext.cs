@@ -199,7 +199,7 @@ namespace Flow.Data
                             }
                             else if (prevDateDst == true && toDateDst == false)
                             {
-                                var adjustmentRule = timeZone.GetAdjustmentRules().OrderBy(e => e.DateStart).ToList().FirstOrDefault(e => e.DateStart <= toDateLocal && e.DateEnd >= toDateLocal);
+                                var adjustmentRule = timeZone.GetAdjustmentRules().OrderBy(e => e.DateStart).ToList().LastOrDefault(e => e.DateStart <= toDateLocal);
                                 toDateLocal = toDateLocal.Add(adjustmentRule!.DaylightDelta);
                             }
                         }
@@ -222,7 +222,7 @@ namespace Flow.Data
                     }
                     else if (fromDateDst == true && toDateDst == false)
                     {
-                        var adjustmentRule = timeZone.GetAdjustmentRules().OrderBy(e => e.DateStart).ToList().FirstOrDefault(e => e.DateStart <= toDateLocal && e.DateEnd >= toDateLocal);
+                        var adjustmentRule = timeZone.GetAdjustmentRules().OrderBy(e => e.DateStart).ToList().LastOrDefault(e => e.DateStart <= toDateLocal);
                         toDateLocal = toDateLocal.Add(adjustmentRule!.DaylightDelta);
                     }
                 }
@@ -244,7 +244,7 @@ namespace Flow.Data
                     }
                     else if (fromDateDst == true && toDateDst == false)
                     {
-                        var adjustmentRule = timeZone.GetAdjustmentRules().OrderBy(e => e.DateStart).ToList().FirstOrDefault(e => e.DateStart <= toDateLocal && e.DateEnd >= toDateLocal);
+                        var adjustmentRule = timeZone.GetAdjustmentRules().OrderBy(e => e.DateStart).ToList().LastOrDefault(e => e.DateStart <= toDateLocal);
                         toDateLocal = toDateLocal.Add(adjustmentRule!.DaylightDelta);
                     }
                 }
