@@ -70,6 +70,7 @@ public class ModelHelperTests
         public double? Value { get; set; }
         public DateTime When { get; set; }
         public IntervalType Interval { get; set; }
+        public IntervalType? Next { get; set; }
         public bool Good { get; set; }
     }
 
@@ -78,7 +79,7 @@ public class ModelHelperTests
     {
         var readings = new[]
         {
-            new Reading { Name = "a", Count = 1, Value = 2.5, When = new DateTime(2024, 1, 2, 3, 4, 5), Interval = IntervalType.Hourly, Good = true },
+            new Reading { Name = "a", Count = 1, Value = 2.5, When = new DateTime(2024, 1, 2, 3, 4, 5), Interval = IntervalType.Hourly, Next = IntervalType.Daily, Good = true },
             new Reading { Name = null, Count = 2, Value = null, When = new DateTime(2024, 2, 3), Interval = IntervalType.Daily },
         };
 
@@ -92,7 +93,10 @@ public class ModelHelperTests
         table.Columns.Remove(nameof(Reading.Interval));
         table.Columns.Add(nameof(Reading.Interval), typeof(string));
         table.Rows[0][nameof(Reading.Interval)] = "Weekly";
-        Assert.Equal(IntervalType.Weekly, table.Translate<Reading>().First().Interval);
+        table.Columns.Remove(nameof(Reading.Next));
+        table.Columns.Add(nameof(Reading.Next), typeof(string));
+        table.Rows[0][nameof(Reading.Next)] = "Monthly";
+        Assert.Equal((IntervalType.Weekly, IntervalType.Monthly), table.Translate<Reading>().Select(e => (e.Interval, e.Next)).First());
     }
 
     [Fact]
@@ -158,6 +162,7 @@ public class ModelHelperTests
         Assert.Equal("Flow", culture.Get("es-ES"));
         Assert.Equal("Flow", culture.Get());
         Assert.Equal("", new Culture().Set("it-IT", "Flusso").Get("es-ES"));
+        Assert.Equal("Pumpe", new Culture().Set("Pump").Set("de-AT", "Pumpe").Get("de-DE")); // "default" is no German culture
 
         TypeConverter converter = TypeDescriptor.GetConverter(typeof(Culture));
         string text = converter.ConvertToInvariantString(culture);

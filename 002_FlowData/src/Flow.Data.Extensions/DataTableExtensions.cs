@@ -68,6 +68,7 @@ public static class DataTableExtensions
                 }
 
                 object value = row[pInfo.Name];
+                var enumType = Nullable.GetUnderlyingType(pInfo.PropertyType) ?? pInfo.PropertyType;
 
                 if ((value == null) || value is DBNull)
                 {
@@ -81,15 +82,15 @@ public static class DataTableExtensions
                 }
 
                 // Set enums directly if values are integers or strings
-                else if (pInfo.PropertyType.IsEnum)
+                else if (enumType.IsEnum)
                 {
                     if (value is string)
                     {
-                        pInfo.SetValue(item, Enum.Parse(pInfo.PropertyType, value as string));
+                        pInfo.SetValue(item, Enum.Parse(enumType, value as string));
                     }
                     else
                     {
-                        pInfo.SetValue(item, value);
+                        pInfo.SetValue(item, Enum.ToObject(enumType, value));
                     }
                 }
 
