@@ -136,6 +136,7 @@ namespace Flow
                         CertSub = !certificateSubjectFromCmd ? bootstrapToken["certificateSubject"]?.Value<string>() : CertSub;
                         CertHash = !certificateHashFromCmd ? bootstrapToken["certificateHash"]?.Value<string>() : CertHash;
                         var validCerts = bootstrapToken["allowInvalidCertificates"];
+                        StringExtensions.s_Encstr = bootstrapToken["encryptionKey"]?.Value<string>() ?? StringExtensions.s_Encstr;
 
                         // Overwrite the cmd args if it hasn't been specified in cmd line. Also check the bootstrap settings is allowed to use https and the useHttps flag is not provided already
                         if (debug != null && debug.Value<bool>() && !args.Any(e => e?.Equals("-debug", StringComparison.OrdinalIgnoreCase) ?? false))

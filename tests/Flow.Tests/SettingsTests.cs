@@ -1,3 +1,5 @@
+using System.Security.Cryptography;
+using System.Text;
 using Xunit;
 
 namespace Flow.Tests;
@@ -8,13 +10,22 @@ public class SettingsTests
     public void BootstrapSettings_SupplyWhatTheCommandLineDoesNotGive()
     {
         int settingsPort = BootstrapHost.FreePort(), commandLinePort = BootstrapHost.FreePort();
-        System.IO.File.WriteAllText(BootstrapProcess.SettingsFile, $"{{\"port\": {settingsPort}, \"debug\": true}}");
+        System.IO.File.WriteAllText(BootstrapProcess.SettingsFile, $"{{\"port\": {settingsPort}, \"debug\": true, \"encryptionKey\": \"0123456789abcdef\"}}");
         try
         {
+            using (var db = ConnectionStringsTests.InstanceDatabase("instance-1"))
             using (var bootstrap = new BootstrapProcess())
             {
                 bootstrap.WaitForOutput($"Flow Bootstrap started on port: {settingsPort}");
                 Assert.Contains("[Debug]", bootstrap.Output);
+
+                // a password encrypted with the key of the settings, not the built-in one
+                using var aes = Aes.Create();
+                aes.Key = Encoding.UTF8.GetBytes("0123456789abcdef");
+                string password = Convert.ToBase64String(aes.EncryptEcb(Encoding.UTF8.GetBytes("secret"), PaddingMode.PKCS7));
+                string detail = $"{{\"remote\": false, \"properties\": {{\"DataSource\": \"{db.DataSource}\", \"InitialCatalog\": \"Flow\", \"UserID\": \"sa\", \"Password\": \"{password}\", \"Encrypt\": \"Optional\"}}}}";
+                var response = new HttpClient().PostAsync($"http://localhost:{settingsPort}/flow-software/flow/bootstrap/ConnectionStrings", new StringContent(detail, Encoding.UTF8, "application/json")).Result;
+                Assert.Equal(System.Net.HttpStatusCode.OK, response.StatusCode);
             }
 
             using (var bootstrap = new BootstrapProcess("-port", commandLinePort.ToString()))
@@ -26,6 +37,7 @@ public class SettingsTests
         finally
         {
             System.IO.File.Delete(BootstrapProcess.SettingsFile);
+            System.IO.File.Delete(BootstrapHost.SettingsPath);
         }
     }
 

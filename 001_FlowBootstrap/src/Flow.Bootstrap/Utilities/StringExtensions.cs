@@ -5,7 +5,8 @@ namespace Flow.Utilities
 {
     internal static class StringExtensions
     {
-        private static readonly string s_Encstr = "KEY_PLACEHOLDER!";
+        // the built-in key; an "encryptionKey" in Bootstrap.settings replaces it
+        internal static string s_Encstr = "KEY_PLACEHOLDER!";
 
         // Encryption
         public static string Encrypt(this string value)
