@@ -37,6 +37,16 @@ public class PluginFrameworkTests
             ("@FlowParameter_measurevalue", 1.5), ("@FlowParameter_stringvalue", "1.5"), ("@FlowParameter_periodstartutc", "2024/05/01 06:00:00.123"), ("@FlowParameter_quality", 192),
             ("@FlowParameter_preferred", "true"), ("@FlowParameter_attribute", "Batch"), ("@FlowParameter_timeperiodid", 3L));
         Assert.Equal("2024/05/01 07:00:00.1230000", PlaceholderReplacement.CreateTimeBasedMeasureValue("[PeriodEndUTC]", value, period, DateTimePrecision.NanoSecond).Item2["@FlowParameter_periodendutc"]);
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fi-FI"); // time separator '.'
+        try
+        {
+            Assert.Equal("2024/05/01 07:00:00.123", PlaceholderReplacement.CreateTimeBasedMeasureValue("[PeriodEndUTC]", value, period, DateTimePrecision.MilliSecond).Item2["@FlowParameter_periodendutc"]);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
 
         var users = new List<Username> { new() { UsernameID = 4, Name = "ann", Properties = new[] { new Property { Name = "Email", Value = "ann@example.com" } } } };
         Replaced(PlaceholderReplacement.CreateTimeBasedMeasureValueComment("[MeasureComment] [MeasureCommentUsername]", new MeasureValueComment { Comment = "ok", usernameID = 4 }, users),

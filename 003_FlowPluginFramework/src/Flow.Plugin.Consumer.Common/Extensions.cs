@@ -37,12 +37,12 @@ namespace Flow.Plugin.Consumer.Common
 
         public static string ToFullDateTimeString(this DateTime self)
         {
-            return self.ToString("yyyy/MM/dd HH:mm:ss.fffffff");
+            return self.ToString("yyyy/MM/dd HH:mm:ss.fffffff", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string ToMilliSecondDateTimeString(this DateTime self)
         {
-            return self.ToString("yyyy/MM/dd HH:mm:ss.fff");
+            return self.ToString("yyyy/MM/dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
