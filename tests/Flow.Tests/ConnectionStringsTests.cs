@@ -10,9 +10,9 @@ namespace Flow.Tests;
 
 public class ConnectionStringsTests
 {
-    public static object Detail(string dataSource, string userId = "sa", string encrypt = "Optional", bool remote = false, string initialCatalog = "Flow")
+    public static object Detail(string dataSource, string userId = "sa", string encrypt = "Optional", bool remote = false, string initialCatalog = "Flow", string password = null)
     {
-        var properties = new Dictionary<string, string> { ["DataSource"] = dataSource, ["InitialCatalog"] = initialCatalog, ["UserID"] = userId, ["Password"] = "secret".Encrypt() };
+        var properties = new Dictionary<string, string> { ["DataSource"] = dataSource, ["InitialCatalog"] = initialCatalog, ["UserID"] = userId, ["Password"] = password ?? "secret".Encrypt() };
         if (encrypt != null) properties["Encrypt"] = encrypt;
         if (initialCatalog == null) properties.Remove("InitialCatalog");
         if (dataSource == null) properties.Remove("DataSource");

@@ -23,7 +23,7 @@ public class SettingsTests
                 using var aes = Aes.Create();
                 aes.Key = Encoding.UTF8.GetBytes("0123456789abcdef");
                 string password = Convert.ToBase64String(aes.EncryptEcb(Encoding.UTF8.GetBytes("secret"), PaddingMode.PKCS7));
-                string detail = $"{{\"remote\": false, \"properties\": {{\"DataSource\": \"{db.DataSource}\", \"InitialCatalog\": \"Flow\", \"UserID\": \"sa\", \"Password\": \"{password}\", \"Encrypt\": \"Optional\"}}}}";
+                string detail = Newtonsoft.Json.JsonConvert.SerializeObject(ConnectionStringsTests.Detail(db.DataSource, password: password));
                 var response = new HttpClient().PostAsync($"http://localhost:{settingsPort}/flow-software/flow/bootstrap/ConnectionStrings", new StringContent(detail, Encoding.UTF8, "application/json")).Result;
                 Assert.Equal(System.Net.HttpStatusCode.OK, response.StatusCode);
             }
