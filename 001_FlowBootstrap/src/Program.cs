@@ -20,11 +20,11 @@ namespace Flow
     public class Program
     {
         public static string[] Args;
-        public static string CertSub;
+        public static string CertSubject;
         public static string CertHash;
 
         public static bool UseHttps = false;
-        public static StoreLocation CertStoreLoc = StoreLocation.LocalMachine;
+        public static StoreLocation CertStoreLocation = StoreLocation.LocalMachine;
         public static StoreName CertStoreName = StoreName.My;
         public static bool ValidOnlyCerts = true;
         private static readonly object _lockObject = new object();
@@ -67,7 +67,7 @@ namespace Flow
 
 
                         i++;
-                        if (!Enum.TryParse(args[i], out CertStoreLoc))
+                        if (!Enum.TryParse(args[i], out CertStoreLocation))
                             throw new Exception($"Invalid config for -certificateStoreLocation, valid values are {string.Join(", ", Enum.GetNames<StoreLocation>())}");
 
                         certStoreLocationFromCmd = true;
@@ -91,7 +91,7 @@ namespace Flow
                             throw new Exception("Incorrect usage of -certificateSubject, must be followed by a valid certificate subject");
 
                         i++;
-                        CertSub = args[i];
+                        CertSubject = args[i];
                         certificateSubjectFromCmd = true;
                     }
 
@@ -131,12 +131,12 @@ namespace Flow
                         var debug = bootstrapToken["debug"];
                         var port = bootstrapToken["port"];
                         var useHttps = bootstrapToken["useHttps"];
-                        var certStoreLocate = bootstrapToken["certificateStoreLocation"]?.Value<string>();
-                        var certStore = bootstrapToken["certificateStoreName"]?.Value<string>();
-                        CertSub = !certificateSubjectFromCmd ? bootstrapToken["certificateSubject"]?.Value<string>() : CertSub;
+                        var certStoreLocation = bootstrapToken["certificateStoreLocation"]?.Value<string>();
+                        var certStoreName = bootstrapToken["certificateStoreName"]?.Value<string>();
+                        CertSubject = !certificateSubjectFromCmd ? bootstrapToken["certificateSubject"]?.Value<string>() : CertSubject;
                         CertHash = !certificateHashFromCmd ? bootstrapToken["certificateHash"]?.Value<string>() : CertHash;
-                        var validCerts = bootstrapToken["allowInvalidCertificates"];
-                        StringExtensions.s_Encstr = bootstrapToken["encryptionKey"]?.Value<string>() ?? StringExtensions.s_Encstr;
+                        var allowInvalidCertificates = bootstrapToken["allowInvalidCertificates"];
+                        StringExtensions.EncryptionKey = bootstrapToken["encryptionKey"]?.Value<string>() ?? StringExtensions.EncryptionKey;
 
                         // Overwrite the cmd args if it hasn't been specified in cmd line. Also check the bootstrap settings is allowed to use https and the useHttps flag is not provided already
                         if (debug != null && debug.Value<bool>() && !args.Any(e => e?.Equals("-debug", StringComparison.OrdinalIgnoreCase) ?? false))
@@ -151,15 +151,15 @@ namespace Flow
                             UseHttps = true;
                         }
 
-                        if (validCerts != null && validCerts.Value<bool>() && !allowInvalidCertificatesFromCmd)
+                        if (allowInvalidCertificates != null && allowInvalidCertificates.Value<bool>() && !allowInvalidCertificatesFromCmd)
                             ValidOnlyCerts = false;
 
                         if (UseHttps)
                         {
-                            if (!certStoreLocationFromCmd && !string.IsNullOrWhiteSpace(certStoreLocate) && !Enum.TryParse(certStoreLocate, out CertStoreLoc))
+                            if (!certStoreLocationFromCmd && !string.IsNullOrWhiteSpace(certStoreLocation) && !Enum.TryParse(certStoreLocation, out CertStoreLocation))
                                 throw new Exception($"Invalid config for property 'certificateStoreLocation', valid values are {string.Join(", ", Enum.GetNames<StoreLocation>())}");
 
-                            if (!certStoreNameFromCmd && !string.IsNullOrWhiteSpace(certStore) && !Enum.TryParse(certStore, out CertStoreName))
+                            if (!certStoreNameFromCmd && !string.IsNullOrWhiteSpace(certStoreName) && !Enum.TryParse(certStoreName, out CertStoreName))
                                 throw new Exception($"Invalid config for property 'certificateStoreName', valid values are {string.Join(", ", Enum.GetNames<StoreName>())}");
                         }
                     }
@@ -175,7 +175,7 @@ namespace Flow
             Args = args;
 
             if (args.Any(e => e.Equals("-debug", StringComparison.OrdinalIgnoreCase)))
-                Flow.Logging.Logger.Level = Flow.Logging.Level.Debug;
+                Logger.Level = Level.Debug;
 
             var cancelTokenSource = new CancellationTokenSource();
 
@@ -246,7 +246,7 @@ namespace Flow
                                                        (DateTime.UtcNow - _lastCertificateCheck).TotalSeconds >= 30)
                                                {
                                                    _currentCertificate?.Dispose();
-                                                   _currentCertificate = Program.GetCertificate();
+                                                   _currentCertificate = GetCertificate();
                                                    _lastCertificateCheck = DateTime.UtcNow;
                                                }
                                            }
@@ -314,7 +314,7 @@ namespace Flow
             if (!string.IsNullOrWhiteSpace(CertHash))
             {
                 // Get the cert from the store
-                using var store = new X509Store(CertStoreName, CertStoreLoc);
+                using var store = new X509Store(CertStoreName, CertStoreLocation);
                 store.Open(OpenFlags.ReadOnly);
 
                 var certs = store.Certificates.Find(X509FindType.FindByThumbprint, CertHash, ValidOnlyCerts);
@@ -343,10 +343,10 @@ namespace Flow
                 }
             }
 
-            if (!string.IsNullOrWhiteSpace(CertSub))
+            if (!string.IsNullOrWhiteSpace(CertSubject))
             {
                 // Get the cert from the store
-                return CertificateLoader.LoadFromStoreCert(CertSub, CertStoreName.ToString(), CertStoreLoc, !ValidOnlyCerts);
+                return CertificateLoader.LoadFromStoreCert(CertSubject, CertStoreName.ToString(), CertStoreLocation, !ValidOnlyCerts);
             }
 
             throw new Exception($"Could not find a valid certificate, a certificate is required when using https please configure the following options: \r\n" +

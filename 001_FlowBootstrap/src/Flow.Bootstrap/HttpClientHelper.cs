@@ -77,8 +77,7 @@ namespace Flow
             request.Headers.UserAgent.Clear();
             request.Headers.UserAgent.Add(new ProductInfoHeaderValue("Flow", "5.0.0.0"));
 
-            var task = _httpClient.SendAsync(request, cancellationToken).ConfigureAwait(false);
-            using var response = await task;
+            using var response = await _httpClient.SendAsync(request, cancellationToken).ConfigureAwait(false);
 
             if (response.IsSuccessStatusCode)
             {

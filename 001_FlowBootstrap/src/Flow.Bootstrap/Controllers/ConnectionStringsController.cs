@@ -10,11 +10,11 @@ namespace Flow.Controllers
     {
         private readonly Bootstrap _bootstrap;
 
-        public ConnectionStringsController(Bootstrap Bootstrap)
+        public ConnectionStringsController(Bootstrap bootstrap)
         {
             Logger.LogDebug($"Create {nameof(ConnectionStringsController)} instance");
 
-            _bootstrap = Bootstrap;
+            _bootstrap = bootstrap;
         }
 
         [HttpPost]

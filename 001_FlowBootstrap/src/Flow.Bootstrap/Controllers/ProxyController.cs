@@ -16,9 +16,9 @@ namespace Flow.Controllers
         private readonly Bootstrap _bootstrap;
         private readonly InMemoryConfigProvider _inMemoryConfigProvider;
 
-        public ProxyController(Bootstrap Bootstrap, InMemoryConfigProvider inMemoryConfigProvider)
+        public ProxyController(Bootstrap bootstrap, InMemoryConfigProvider inMemoryConfigProvider)
         {
-            _bootstrap = Bootstrap;
+            _bootstrap = bootstrap;
             _inMemoryConfigProvider = inMemoryConfigProvider;
         }
 

@@ -9,11 +9,11 @@ namespace Flow.Controllers
     {
         private Bootstrap bootstrap;
 
-        public StatusController(Bootstrap Bootstrap)
+        public StatusController(Bootstrap bootstrap)
         {
             Logger.LogDebug($"Create {nameof(StatusController)} instance");
 
-            bootstrap = Bootstrap;
+            this.bootstrap = bootstrap;
         }
 
         [HttpGet]
@@ -25,7 +25,7 @@ namespace Flow.Controllers
         [HttpGet("CertHash")]
         public IActionResult GetCurrentCertificateHash()
         {
-            return Ok(new { Location = Program.CertStoreLoc.ToString(), StoreName = Program.CertStoreName.ToString(), CertificateHash = Program._currentCertificate?.Thumbprint, LocalOnly = !Program.ValidOnlyCerts });
+            return Ok(new { Location = Program.CertStoreLocation.ToString(), StoreName = Program.CertStoreName.ToString(), CertificateHash = Program._currentCertificate?.Thumbprint, LocalOnly = !Program.ValidOnlyCerts });
         }
     }
 }

@@ -2,12 +2,12 @@ namespace Flow.Utilities
 {
     internal static class ExceptionLooper
     {
-        public static string LoopMessage(this Exception Exception)
+        public static string LoopMessage(this Exception exception)
         {
-            var returnString = Exception.Message;
+            var returnString = exception.Message;
 
-            if (Exception.InnerException != null)
-                returnString += "\r\n\r\nInner Exception:\r\n" + LoopMessage(Exception.InnerException);
+            if (exception.InnerException != null)
+                returnString += "\r\n\r\nInner Exception:\r\n" + LoopMessage(exception.InnerException);
 
             return returnString;
         }

@@ -6,7 +6,7 @@ namespace Flow.Utilities
     internal static class StringExtensions
     {
         // the built-in key; an "encryptionKey" in Bootstrap.settings replaces it
-        internal static string s_Encstr = "KEY_PLACEHOLDER!";
+        internal static string EncryptionKey = "KEY_PLACEHOLDER!";
 
         // Encryption
         public static string Encrypt(this string value)
@@ -14,20 +14,20 @@ namespace Flow.Utilities
             if (string.IsNullOrEmpty(value))
                 return value;
 
-            byte[] keyArray = Encoding.UTF8.GetBytes(s_Encstr);
+            byte[] keyArray = Encoding.UTF8.GetBytes(EncryptionKey);
             byte[] toEncryptArray = Encoding.UTF8.GetBytes(value);
 
-            AesCryptoServiceProvider rDel = new()
+            AesCryptoServiceProvider aes = new()
             {
                 Key = keyArray,
                 Mode = CipherMode.ECB,
                 Padding = PaddingMode.PKCS7
             };
 
-            ICryptoTransform cTransform = rDel.CreateEncryptor();
+            ICryptoTransform cTransform = aes.CreateEncryptor();
             byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
 
-            rDel.Clear();
+            aes.Clear();
 
             return Convert.ToBase64String(resultArray, 0, resultArray.Length);
         }
@@ -39,20 +39,20 @@ namespace Flow.Utilities
             if (string.IsNullOrEmpty(value))
                 return value;
 
-            byte[] keyArray = Encoding.UTF8.GetBytes(s_Encstr);
-            byte[] toEncryptArray = Convert.FromBase64String(value);
+            byte[] keyArray = Encoding.UTF8.GetBytes(EncryptionKey);
+            byte[] toDecryptArray = Convert.FromBase64String(value);
 
-            AesCryptoServiceProvider rDel = new()
+            AesCryptoServiceProvider aes = new()
             {
                 Key = keyArray,
                 Mode = CipherMode.ECB,
                 Padding = PaddingMode.PKCS7
             };
 
-            ICryptoTransform cTransform = rDel.CreateDecryptor();
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            ICryptoTransform cTransform = aes.CreateDecryptor();
+            byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
-            rDel.Clear();
+            aes.Clear();
 
             return Encoding.UTF8.GetString(resultArray);
         }

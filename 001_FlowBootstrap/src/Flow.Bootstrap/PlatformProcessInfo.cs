@@ -1,9 +1,11 @@
 using System.Diagnostics;
 
-namespace Flow {
-    class PlatformProcessInfo {
+namespace Flow
+{
+    class PlatformProcessInfo
+    {
         public string InstanceID { get; set; }
         public int PackageID { get; set; }
-        public System.Diagnostics.Process PlatformProcess { get; set; }
+        public Process PlatformProcess { get; set; }
     }
 }

@@ -162,7 +162,7 @@ namespace Flow
 
         #endregion
 
-        #region > Private Metheds <
+        #region > Private Methods <
 
         private FlowContext? NewFlowContext(Models.ConnectionDetail connectionDetail)
         {
@@ -343,7 +343,7 @@ namespace Flow
                         if (instanceExists)
                         {
                             // get security settings from the most recent version of the instance
-                            bool hasIntegratedSecurityChanged = IsNewInstanceSecutityDifferentToExistingInstanceSecurity(connectionString.UserID, connectionString.Password, connectionString.IntegratedSecurity, instance);
+                            bool hasIntegratedSecurityChanged = IsNewInstanceSecurityDifferentToExistingInstanceSecurity(connectionString.UserID, connectionString.Password, connectionString.IntegratedSecurity, instance);
 
                             if (hasIntegratedSecurityChanged)
                             {
@@ -371,7 +371,7 @@ namespace Flow
             }
         }
 
-        private static bool IsNewInstanceSecutityDifferentToExistingInstanceSecurity(string userId, string password, bool integratedSecurity, Models.ConnectionDetail instance)
+        private static bool IsNewInstanceSecurityDifferentToExistingInstanceSecurity(string userId, string password, bool integratedSecurity, Models.ConnectionDetail instance)
         {
             if (!instance.Properties.TryGetValue(IntegratedSecurityPropertyKey, out string integratedSecurityProperty))
             {
@@ -459,14 +459,14 @@ namespace Flow
                         }
                     }
 
-                    int index = -1;
+                    int platformId = -1;
                     int instanceIndex = 1;
 
                     Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Get all running processes");
                     Process[] runningProcesses = Process.GetProcesses();
 
                     Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Create a list that will hold all of the instances that need to be removed");
-                    List<Models.ConnectionDetail> instancesThatHaveBeenRemove = new List<Models.ConnectionDetail>();
+                    List<Models.ConnectionDetail> instancesToRemove = new List<Models.ConnectionDetail>();
 
                     Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Enumerate through all of the instances");
                     foreach (Models.ConnectionDetail connectionDetail in instances)
@@ -495,10 +495,10 @@ namespace Flow
                                 if (connectionDetail.Properties.TryGetValue("Uri", out string uriProperty)
                                     && Uri.IsWellFormedUriString(uriProperty, UriKind.Absolute))
                                 {
-                                    Uri remoteRemotePlatformUri = new Uri(uriProperty, UriKind.Absolute).UriCombine("remotePlatforms?name=" + name);
+                                    Uri remotePlatformUri = new Uri(uriProperty, UriKind.Absolute).UriCombine("remotePlatforms?name=" + name);
 
-                                    Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Connect to {remoteRemotePlatformUri.AbsoluteUri} to retrieve remote platform instance details");
-                                    RemotePlatform[] remotePlatformInstances = JsonConvert.DeserializeObject<RemotePlatform[]>(HttpClientHelper.GetJsonStringAsync(remoteRemotePlatformUri.AbsoluteUri, cancellationTokenSource.Token).Result);
+                                    Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Connect to {remotePlatformUri.AbsoluteUri} to retrieve remote platform instance details");
+                                    RemotePlatform[] remotePlatformInstances = JsonConvert.DeserializeObject<RemotePlatform[]>(HttpClientHelper.GetJsonStringAsync(remotePlatformUri.AbsoluteUri, cancellationTokenSource.Token).Result);
 
                                     RemotePlatform remotePlatformInstance = remotePlatformInstances?.FirstOrDefault(e => e.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
                                     wasPackageFound = remotePlatformInstance != null;
@@ -506,11 +506,11 @@ namespace Flow
                                     {
                                         instanceID = remotePlatformInstance.InstanceId;
                                         packageID = remotePlatformInstance.PackageId;
-                                        index = remotePlatformInstance.PlatformId;
+                                        platformId = remotePlatformInstance.PlatformId;
 
                                         unpackPackageAction = (unpackPath) =>
                                         {
-                                            Uri remoteRemotePlatformDownloadPackageUri = new Uri(uriProperty, UriKind.Absolute).UriCombine("remotePlatforms", $"{remotePlatformInstance.PlatformId}", "package");
+                                            Uri remotePlatformDownloadPackageUri = new Uri(uriProperty, UriKind.Absolute).UriCombine("remotePlatforms", $"{remotePlatformInstance.PlatformId}", "package");
 
                                             // make sure that we do not already have this version of the package downloaded
                                             if (platformPackages.TryGetValue(instanceID, out int lastDeployedPackage)
@@ -518,13 +518,13 @@ namespace Flow
                                             {
                                                 if (Directory.Exists(unpackPath))
                                                 {
-                                                    Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Download platform package from {remoteRemotePlatformDownloadPackageUri.AbsoluteUri} not required as the package has already been downloaded to {unpackPath}");
+                                                    Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Download platform package from {remotePlatformDownloadPackageUri.AbsoluteUri} not required as the package has already been downloaded to {unpackPath}");
                                                     return;
                                                 }
                                             }
 
-                                            Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Download platform package from {remoteRemotePlatformDownloadPackageUri.AbsoluteUri}");
-                                            HttpClientHelper.GetByteArrayAsync(remoteRemotePlatformDownloadPackageUri.AbsoluteUri).Result.Unpack(unpackPath);
+                                            Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Download platform package from {remotePlatformDownloadPackageUri.AbsoluteUri}");
+                                            HttpClientHelper.GetByteArrayAsync(remotePlatformDownloadPackageUri.AbsoluteUri).Result.Unpack(unpackPath);
 
                                             platformPackages[instanceID] = packageID;
                                             unpackedRemotePlatforms[name] = instanceID;
@@ -670,7 +670,7 @@ namespace Flow
                                     if (connectionDetail.Remote)
                                     {
                                         arguments.Add("-remote");
-                                        arguments.Add($"-platformId {index}");
+                                        arguments.Add($"-platformId {platformId}");
                                     }
 
                                     // always add the -proxyport on all platforms
@@ -679,8 +679,6 @@ namespace Flow
 
                                     // append all of the arguments specified when launching bootstrap
                                     arguments.AddRange(args);
-
-                                    var debugging = Debugger.IsAttached;
 
                                     // configure the process start info
                                     ProcessStartInfo processStartInfo = new ProcessStartInfo(
@@ -729,7 +727,7 @@ namespace Flow
 
                                 // add the instance to the list of instances to remove from the settings file
                                 Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Add instance '{instanceID}''s connection details to the list of instances to be removed from the current machine");
-                                instancesThatHaveBeenRemove.Add(connectionDetail);
+                                instancesToRemove.Add(connectionDetail);
                             }
                         }
                         catch (InvalidOperationException ex)
@@ -748,7 +746,7 @@ namespace Flow
                     }
 
                     // remove any of the details that have no package at the moment
-                    if (instancesThatHaveBeenRemove.Any())
+                    if (instancesToRemove.Any())
                     {
                         lock (lockObject)
                         {
@@ -759,7 +757,7 @@ namespace Flow
                                 {
                                     instances = JsonConvert.DeserializeObject<List<Models.ConnectionDetail>>(File.ReadAllText(bootstrapSettings)) ?? new List<Models.ConnectionDetail>();
 
-                                    foreach (Models.ConnectionDetail instanceToBeRemoved in instancesThatHaveBeenRemove)
+                                    foreach (Models.ConnectionDetail instanceToBeRemoved in instancesToRemove)
                                     {
                                         instances.RemoveAll(e => !e.Remote && instanceToBeRemoved.Properties.All(property =>
                                                                                                                 e.Properties.ContainsKey(property.Key) && e.Properties[property.Key] == property.Value));
