@@ -14,6 +14,6 @@ namespace Flow.Plugin.Consumer
 			_consumerTarget = consumerTarget;
 		}
 
-		public Enum GetPropertyTargets() => (Enum)_consumerTarget;
+		public Enum GetPropertyTargets() => _consumerTarget;
 	}
 }

@@ -5,12 +5,12 @@ namespace Flow.Plugin.Framework
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
 	public class DisplayOrderAttribute : Attribute
 	{
-		private int? display;
-		public int? DisplayOrder { get { return display; } }
+		private int? displayOrder;
+		public int? DisplayOrder { get { return displayOrder; } }
 
 		public DisplayOrderAttribute(int displayOrder)
 		{
-			display = displayOrder;
+			this.displayOrder = displayOrder;
 		}
 	}    
 }

@@ -39,7 +39,7 @@ namespace Flow.Plugin.Realtime
     {
         #region Private fields
 
-        private RealtimeTarget _dataSourceTarget = RealtimeTarget.DataSource;
+        private RealtimeTarget _realtimeTarget = RealtimeTarget.DataSource;
 
         #endregion
 
@@ -47,7 +47,7 @@ namespace Flow.Plugin.Realtime
 
         public RealtimePropertyTargetAttribute(RealtimeTarget target)
         {
-            this._dataSourceTarget = target;
+            this._realtimeTarget = target;
         }
 
         #endregion
@@ -56,7 +56,7 @@ namespace Flow.Plugin.Realtime
 
         public RealtimeTarget Target
         {
-            get { return this._dataSourceTarget; }
+            get { return this._realtimeTarget; }
         }
 
         #endregion
@@ -65,7 +65,7 @@ namespace Flow.Plugin.Realtime
 
         public Enum GetPropertyTargets()
         {
-            return this._dataSourceTarget;
+            return this._realtimeTarget;
         }
 
         #endregion

@@ -12,11 +12,11 @@ namespace Flow.Plugin.DataSource
 			get { return _dataSourceTarget; }
 		}
 
-		public DataSourcePropertyTargetAttribute(DataSourceTarget connectionTarget)
+		public DataSourcePropertyTargetAttribute(DataSourceTarget dataSourceTarget)
 		{
-			_dataSourceTarget = connectionTarget;
+			_dataSourceTarget = dataSourceTarget;
 		}
 
-      public Enum GetPropertyTargets() =>  (Enum)_dataSourceTarget;
+      public Enum GetPropertyTargets() => _dataSourceTarget;
 	}
 }
