@@ -1,21 +1,49 @@
-namespace Flow.Data
-{
-    public class MeasureCalculation
-    {
-        public int MeasureCalculationID { get; set; }
-        public int MeasureID { get; set; }
-        public DateTime DateTime { get; set; }
-        public string? Calculation { get; set; }
-        public int Status { get; set; }
-        public string? Comment { get; set; }
-        public int? TemplateID { get; set; }
-        public string? Locks { get; set; }
-        public int? ParentID { get; set; }
+using Newtonsoft.Json;
 
-        public virtual Measure Measure { get; set; } = null!;
-        public virtual MeasureCalculation? Parent { get; set; }
-        public virtual ICollection<MeasureCalculation> InverseParent { get; set; } = new List<MeasureCalculation>();
-        public virtual ICollection<MeasureCalculationDependancy> MeasureCalculationDependancies { get; set; } = new List<MeasureCalculationDependancy>();
-        public virtual ICollection<MeasureCollection> MeasureCollections { get; set; } = new List<MeasureCollection>();
+namespace Flow.Data.Models
+{
+	public class MeasureCalculation
+    {
+        /// <summary>
+        /// Unique identifier 
+        /// </summary>
+        [JsonProperty("id")]
+        public int MeasureCalculationID { get; set; }  = 0;
+
+        /// <summary>
+        /// Measure identifier 
+        /// </summary>
+        [JsonProperty("mid")]
+        public int MeasureID { get; set; }  = 0;
+
+        /// <summary>
+        /// Date each Calculation Came into effect 
+        /// </summary>
+        [JsonProperty("d")]
+        public DateTime DateTime { get; set; }
+
+        /// <summary>
+        /// Text based calculation i.e. PO:M10202 + PO:M10203 
+        /// </summary>
+        [JsonProperty("cn")]
+        public string Calculation { get; set; }  = null;
+
+        /// <summary>
+        /// Where to store Calculation for review if the calculation is still being refined 
+        /// </summary>
+        [JsonProperty("s")]
+        public int Status { get; set; }
+
+        /// <summary>
+        /// Enter a comment into the Calculation Timeline 
+        /// </summary>
+        [JsonProperty("ct")]
+        public string Comment { get; set; }  = null;
+
+        /// <summary>
+        /// Template ID 
+        /// </summary>
+        [JsonProperty("tid")]
+        public int? TemplateID { get; set; }  = null;
     }
 }

@@ -1,14 +1,37 @@
-namespace Flow.Data
-{
-    public class MeasureCollection
-    {
-        public int MeasureCollectionID { get; set; }
-        public int MeasureCalculationID { get; set; }
-        public string? Expression { get; set; }
-        public int Status { get; set; }
-        public int? TemplateID { get; set; }
-        public string? Locks { get; set; }
+using Newtonsoft.Json;
 
-        public virtual MeasureCalculation MeasureCalculation { get; set; } = null!;
+namespace Flow.Data.Models
+{
+	public class MeasureCollection
+    {
+        /// <summary>
+        /// Unique identifier 
+        /// </summary>
+        [JsonProperty("id")]
+        public int MeasureCollectionID { get; set; }
+
+        /// <summary>
+        /// Measure identifier 
+        /// </summary>
+        [JsonProperty("mid")]
+        public int MeasureID { get; set; }
+
+        /// <summary>
+        /// Text based Collection i.e. PO:M10202 + PO:M10203 
+        /// </summary>
+        [JsonProperty("ex")]
+        public string Expression { get; set; }
+
+        /// <summary>
+        /// Where to store Collection for review if the Collection is still being refined 
+        /// </summary>
+        [JsonProperty("s")]
+        public int Status { get; set; }
+
+        /// <summary>
+        /// Template ID 
+        /// </summary>
+        [JsonProperty("tid")]
+        public int? TemplateID { get; set; }
     }
 }

@@ -1,19 +1,37 @@
-namespace Flow.Data
-{
-    public class MeasureEventScheme
-    {
-        public int MeasureEventSchemeID { get; set; }
-        public int MeasureID { get; set; }
-        public int EventSchemeID { get; set; }
-        public bool Active { get; set; }
-        public DateTime DateTime { get; set; }
-        public DateTime? Backfill { get; set; }
-        public int? TemplateID { get; set; }
-        public string? Locks { get; set; }
+using Newtonsoft.Json;
 
-        public virtual EventScheme EventScheme { get; set; } = null!;
-        public virtual Measure Measure { get; set; } = null!;
-        public virtual ICollection<MeasureEventSchemeAttribute> MeasureEventSchemeAttributes { get; set; } = new List<MeasureEventSchemeAttribute>();
-        public virtual ICollection<TagTransformMeasureEventScheme> TagTransformMeasureEventSchemes { get; set; } = new List<TagTransformMeasureEventScheme>();
+namespace Flow.Data.Models
+{
+	public class MeasureEventScheme
+    {
+        /// <summary>
+        /// Unique identifier 
+        /// </summary>
+        [JsonProperty("id")]
+        public int MeasureEventSchemeID { get; set; }  = 0;
+
+        /// <summary>
+        /// Measure identifier 
+        /// </summary>
+        [JsonProperty("mid")]
+        public int MeasureID { get; set; }  = 0;
+
+        /// <summary>
+        /// Event Scheme identifier 
+        /// </summary>
+        [JsonProperty("esid")]
+        public int EventSchemeID { get; set; }  = 0;
+
+        [JsonProperty("n")]
+        public string Name { get; set; }  = null;
+
+        [JsonProperty("d")]
+        public string? Description { get; set; }  = null;
+
+        [JsonProperty("l")]
+        public string? Label { get; set; }  = null;
+
+        [JsonProperty("do")]
+        public int DisplayOrder { get; set; }
     }
 }

@@ -1,19 +1,61 @@
-namespace Flow.Data
-{
-    public class MeasureLimitProperty
-    {
-        public int MeasureLimitPropertyID { get; set; }
-        public int MeasureLimitID { get; set; }
-        public PropertyType PropertyTypeID { get; set; }
-        public string? DataType { get; set; }
-        public string Name { get; set; } = null!;
-        public string? Label { get; set; }
-        public string? Value { get; set; }
-        public bool Readonly { get; set; }
-        public int DisplayOrder { get; set; }
-        public int? TemplateID { get; set; }
-        public bool Lock { get; set; }
+using Newtonsoft.Json;
 
-        public virtual MeasureLimit MeasureLimit { get; set; } = null!;
+namespace Flow.Data.Models
+{
+	public class MeasureLimitProperty
+    {
+        /// <summary>
+        /// Unique identifier 
+        /// </summary>
+        [JsonProperty("id")]
+        public int MeasureLimitPropertyID { get; set; }  = 0;
+
+        /// <summary>
+        /// Measure Limit identifier 
+        /// </summary>
+        [JsonProperty("mlid")]
+        public int MeasureLimitID { get; set; }  = 0;
+
+        /// <summary>
+        /// Property Type Identifier 
+        /// </summary>
+        [JsonProperty("pid")]
+        public PropertyType PropertyTypeID { get; set; }
+
+        /// <summary>
+        /// .Net Core Data Type of Property e.g. System.Double 
+        /// </summary>
+        [JsonProperty("d")]
+        public string DataType { get; set; }
+
+        /// <summary>
+        /// Property Name 
+        /// </summary>
+        [JsonProperty("n")]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Property Label 
+        /// </summary>
+        [JsonProperty("l")]
+        public string? Label { get; set; }  = null;
+
+        /// <summary>
+        /// Property Value 
+        /// </summary>
+        [JsonProperty("v")]
+        public string? Value { get; set; }  = null;
+
+        /// <summary>
+        /// Property Read Only 
+        /// </summary>
+        [JsonProperty("r")]
+        public bool Readonly { get; set; }   = false;
+
+        /// <summary>
+        /// Property display order 
+        /// </summary>
+        [JsonProperty("do")]
+        public int DisplayOrder { get; set; }
     }
 }

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using Flow.Data.Extensions;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Logging;
+using Newtonsoft.Json;
+
+namespace Flow.Data;
+
+public partial class FlowContext : DbContext
+{
+    private static Dictionary<int, (int Digits, Type Type)> _limitTypes = new();
+}
