@@ -144,7 +144,7 @@ namespace Flow
             {
                 try
                 {
-                    if (!file.Equals(Path.Combine(appData, "Platforms.settings"), StringComparison.OrdinalIgnoreCase))
+                    if (!file.Equals(bootstrapSettings, StringComparison.OrdinalIgnoreCase))
                     {
                         Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(Stop)}: Delete {file}");
                         File.Delete(file);

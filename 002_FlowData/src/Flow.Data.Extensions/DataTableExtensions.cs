@@ -50,25 +50,24 @@ public static class DataTableExtensions
     public static IEnumerable<T> Translate<T>(this DataTable dt)
     {
         var columnNames = dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
-        var objT = typeof(T);
-        var properties = TypeDescriptor.GetProperties(objT);
+        var properties = TypeDescriptor.GetProperties(typeof(T));
 
         return
             from row in dt.Select()
             let item = Activator.CreateInstance<T>()!
-            select PopulateItem((DataRow)row, item);
+            select PopulateItem(row, item);
 
         T PopulateItem(DataRow row, T item)
         {
-            foreach (PropertyDescriptor pInfo in properties)
+            foreach (PropertyDescriptor property in properties)
             {
-                if (!columnNames.Contains(pInfo.Name, StringComparer.OrdinalIgnoreCase))
+                if (!columnNames.Contains(property.Name, StringComparer.OrdinalIgnoreCase))
                 {
                     continue;
                 }
 
-                object value = row[pInfo.Name];
-                var enumType = Nullable.GetUnderlyingType(pInfo.PropertyType) ?? pInfo.PropertyType;
+                object value = row[property.Name];
+                var enumType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
 
                 if ((value == null) || value is DBNull)
                 {
@@ -76,9 +75,9 @@ public static class DataTableExtensions
                 }
 
                 // Set bool properties by converting the underlying value
-                if (pInfo.PropertyType == typeof(bool))
+                if (property.PropertyType == typeof(bool))
                 {
-                    pInfo.SetValue(item, Convert.ToBoolean(value));
+                    property.SetValue(item, Convert.ToBoolean(value));
                 }
 
                 // Set enums directly if values are integers or strings
@@ -86,27 +85,27 @@ public static class DataTableExtensions
                 {
                     if (value is string)
                     {
-                        pInfo.SetValue(item, Enum.Parse(enumType, value as string));
+                        property.SetValue(item, Enum.Parse(enumType, value as string));
                     }
                     else
                     {
-                        pInfo.SetValue(item, Enum.ToObject(enumType, value));
+                        property.SetValue(item, Enum.ToObject(enumType, value));
                     }
                 }
 
                 // Assign using type converter, when supported
                 else
                 {
-                    var converter = pInfo.Converter;
+                    var converter = property.Converter;
                     if (converter.CanConvertFrom(value.GetType()))
                     {
-                        pInfo.SetValue(item, converter.ConvertFrom(null, CultureInfo.InvariantCulture, value));
+                        property.SetValue(item, converter.ConvertFrom(null, CultureInfo.InvariantCulture, value));
                     }
 
                     // Fallback on copying assignment
                     else
                     {
-                        pInfo.SetValue(item, value);
+                        property.SetValue(item, value);
                     }
                 }
             }

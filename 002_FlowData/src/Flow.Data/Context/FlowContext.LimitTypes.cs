@@ -9,5 +9,5 @@ namespace Flow.Data;
 
 public partial class FlowContext : DbContext
 {
-    private static Dictionary<int, (int Digits, Type Type)> _limitTypes = new();
+    private static Dictionary<int, (int PackageID, Type Type)> _limitTypes = new();
 }

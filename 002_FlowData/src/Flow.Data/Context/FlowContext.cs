@@ -305,8 +305,7 @@ namespace Flow.Data
 
         public DateTime GetShiftStart(DateTime value, TimeScheme timeScheme)
         {
-            bool dummy = false;
-            return GetShiftStart(value, timeScheme, out dummy);
+            return GetShiftStart(value, timeScheme, out _);
         }
 
         //returns starttime shift of datetime in specified timescheme

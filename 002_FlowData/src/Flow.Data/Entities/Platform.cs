@@ -135,21 +135,19 @@ namespace Flow.Data
                 return IsHostEqualLocalHost(addrList[1]);
             }
 
-            var tmp = addrList[0];
+            var address = addrList[0];
             Uri uri;
             
-            if (tmp.StartsWith("http:") || tmp.StartsWith("https:"))
+            if (address.StartsWith("http:") || address.StartsWith("https:"))
             {
-                uri = new Uri(tmp, UriKind.Absolute);
+                uri = new Uri(address, UriKind.Absolute);
             }
             else
             {
-                uri = new Uri($"http://{tmp}", UriKind.Absolute);
+                uri = new Uri($"http://{address}", UriKind.Absolute);
             }
 
-            tmp = uri.Host;
-
-            return IsHostEqualLocalHost(tmp);
+            return IsHostEqualLocalHost(uri.Host);
         }
 
         /// <summary>
@@ -166,9 +164,9 @@ namespace Flow.Data
             {
                 var localhost = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
 
-                if (System.Net.IPAddress.TryParse(host, out var ips))
+                if (System.Net.IPAddress.TryParse(host, out var ipAddress))
                 {
-                    return localhost.AddressList.Any(x => x.Equals(ips));
+                    return localhost.AddressList.Any(x => x.Equals(ipAddress));
                 }
                 else
                 {

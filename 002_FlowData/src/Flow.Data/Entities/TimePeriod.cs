@@ -19,12 +19,10 @@ namespace Flow.Data
         /// <param name="alwaysReturnIfAvailable">Returns relative time period if the parent is available, whether or not it is 'complete' (meaning the parent is mature for its interval type length).</param>
         public TimePeriod GetRelativeTimePeriod(int relativePeriod, IntervalType intervalType, TimeScheme timeScheme, FlowContext context, bool alwaysRelativeToPast = true, bool alwaysReturnIfAvailable = false)
         {
-            var TimePeriod = this;
-
             if (relativePeriod == 0)
-                return TimePeriod;
+                return this;
 
-            TimePeriod[] Result = null; ;
+            TimePeriod[] Result = null;
 
             if (alwaysRelativeToPast)
             {
@@ -32,7 +30,7 @@ namespace Flow.Data
                     (from timePeriod in context.TimePeriods
                      join timePeriodTimeScheme in context.TimePeriodTimeSchemes on
                          timePeriod.TimePeriodID equals timePeriodTimeScheme.TimePeriodID
-                     where timePeriod.PeriodStart <= TimePeriod.PeriodStart
+                     where timePeriod.PeriodStart <= PeriodStart
                             && timePeriod.IntervalTypeID == intervalType
                             && timePeriodTimeScheme.TimeSchemeID == timeScheme.TimeSchemeID
                      orderby timePeriod.PeriodStart descending
@@ -51,7 +49,7 @@ namespace Flow.Data
                         (from timePeriod in context.TimePeriods
                          join timePeriodTimeScheme in context.TimePeriodTimeSchemes on
                              timePeriod.TimePeriodID equals timePeriodTimeScheme.TimePeriodID
-                         where timePeriod.PeriodStart <= TimePeriod.PeriodStart
+                         where timePeriod.PeriodStart <= PeriodStart
                                 && timePeriod.IntervalTypeID == intervalType
                                 && timePeriodTimeScheme.TimeSchemeID == timeScheme.TimeSchemeID
                          orderby timePeriod.PeriodStart descending
@@ -68,7 +66,7 @@ namespace Flow.Data
                 (from timePeriod in context.TimePeriods
                  join timePeriodTimeScheme in context.TimePeriodTimeSchemes on
                      timePeriod.TimePeriodID equals timePeriodTimeScheme.TimePeriodID
-                 where timePeriod.PeriodStart >= TimePeriod.PeriodStart
+                 where timePeriod.PeriodStart >= PeriodStart
                         && timePeriod.IntervalTypeID == intervalType
                         && timePeriodTimeScheme.TimeSchemeID == timeScheme.TimeSchemeID
                  orderby timePeriod.PeriodStart
