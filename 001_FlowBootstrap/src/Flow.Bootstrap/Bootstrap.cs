@@ -62,8 +62,8 @@ namespace Flow
             Logging.Logger.LogDebug($"Bootstrap: Created the directories for {appData}");
 
             Logging.Logger.LogDebug($"Bootstrap: Set Flow Bootstrap settings file path");
-            bootstrapSettings = Path.Combine(appData, "Platforms.settings");
-            Logging.Logger.LogDebug($"Bootstrap: Flow Bootstrap settings file path set to {bootstrapSettings}");
+            platformsSettings = Path.Combine(appData, "Platforms.settings");
+            Logging.Logger.LogDebug($"Bootstrap: Flow Bootstrap settings file path set to {platformsSettings}");
 
             Logging.Logger.LogDebug("Configure the json converter");
             JsonConvert.DefaultSettings = () => new JsonSerializerSettings
@@ -144,7 +144,7 @@ namespace Flow
             {
                 try
                 {
-                    if (!file.Equals(bootstrapSettings, StringComparison.OrdinalIgnoreCase))
+                    if (!file.Equals(platformsSettings, StringComparison.OrdinalIgnoreCase))
                     {
                         Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(Stop)}: Delete {file}");
                         File.Delete(file);
@@ -311,9 +311,9 @@ namespace Flow
                 }
 
                 // ensure that our settings file exists
-                if (!File.Exists(bootstrapSettings))
+                if (!File.Exists(platformsSettings))
                 {
-                    File.Create(bootstrapSettings).Dispose();
+                    File.Create(platformsSettings).Dispose();
                 }
 
                 // create some references to things we need to check
@@ -327,10 +327,10 @@ namespace Flow
 
                     if (instanceId != null)
                     {
-                        Logging.Logger.LogDebug($"{nameof(SetConnectionString)}: Call {nameof(File)}.{nameof(File.ReadAllLines)}(\"{bootstrapSettings}\")");
+                        Logging.Logger.LogDebug($"{nameof(SetConnectionString)}: Call {nameof(File)}.{nameof(File.ReadAllLines)}(\"{platformsSettings}\")");
                         try
                         {
-                            instances = JsonConvert.DeserializeObject<Models.ConnectionDetail[]>(File.ReadAllText(bootstrapSettings)) ?? Array.Empty<Models.ConnectionDetail>();
+                            instances = JsonConvert.DeserializeObject<Models.ConnectionDetail[]>(File.ReadAllText(platformsSettings)) ?? Array.Empty<Models.ConnectionDetail>();
                         }
                         catch (Exception) { } // we have either not been able to read the file or deserialize the file
                                               // both of which should result in defaulting to an empty array
@@ -343,9 +343,9 @@ namespace Flow
                         if (instanceExists)
                         {
                             // get security settings from the most recent version of the instance
-                            bool hasIntegratedSecurityChanged = IsNewInstanceSecurityDifferentToExistingInstanceSecurity(connectionString.UserID, connectionString.Password, connectionString.IntegratedSecurity, instance);
+                            bool hasSecurityChanged = IsNewInstanceSecurityDifferentToExistingInstanceSecurity(connectionString.UserID, connectionString.Password, connectionString.IntegratedSecurity, instance);
 
-                            if (hasIntegratedSecurityChanged)
+                            if (hasSecurityChanged)
                             {
                                 List<Models.ConnectionDetail> cleansedInstances = instances.ToList();
                                 cleansedInstances.RemoveAll(instance => IsInstanceMatchingDataSourceAndInitialCatalog(instance, connectionString.DataSource, connectionString.InitialCatalog));
@@ -356,9 +356,9 @@ namespace Flow
 
                         if (!instanceExists)
                         {
-                            Logging.Logger.LogDebug($"{nameof(SetConnectionString)}: Append \"{GetSqlConnectionStringWithBlankPassword(connectionString)}\" to {bootstrapSettings}");
-                            File.WriteAllText(bootstrapSettings, JsonConvert.SerializeObject(instances.Append(connectionDetail)));
-                            Logging.Logger.LogDebug($"{nameof(SetConnectionString)}: Append \"{GetSqlConnectionStringWithBlankPassword(connectionString)}\" to {bootstrapSettings} successful");
+                            Logging.Logger.LogDebug($"{nameof(SetConnectionString)}: Append \"{GetSqlConnectionStringWithBlankPassword(connectionString)}\" to {platformsSettings}");
+                            File.WriteAllText(platformsSettings, JsonConvert.SerializeObject(instances.Append(connectionDetail)));
+                            Logging.Logger.LogDebug($"{nameof(SetConnectionString)}: Append \"{GetSqlConnectionStringWithBlankPassword(connectionString)}\" to {platformsSettings} successful");
                         }
                     }
                     else
@@ -444,13 +444,13 @@ namespace Flow
                     // lock while we read the settings file
                     lock (lockObject)
                     {
-                        Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Check if '{bootstrapSettings}' exists");
-                        if (File.Exists(bootstrapSettings))
+                        Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Check if '{platformsSettings}' exists");
+                        if (File.Exists(platformsSettings))
                         {
-                            Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Read all contents of '{bootstrapSettings}' into the instances array");
+                            Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Read all contents of '{platformsSettings}' into the instances array");
                             try
                             {
-                                instances = JsonConvert.DeserializeObject<List<Models.ConnectionDetail>>(File.ReadAllText(bootstrapSettings)) ?? new List<Models.ConnectionDetail>();
+                                instances = JsonConvert.DeserializeObject<List<Models.ConnectionDetail>>(File.ReadAllText(platformsSettings)) ?? new List<Models.ConnectionDetail>();
                             }
                             catch (Exception)
                             {
@@ -750,12 +750,12 @@ namespace Flow
                     {
                         lock (lockObject)
                         {
-                            if (File.Exists(bootstrapSettings))
+                            if (File.Exists(platformsSettings))
                             {
-                                Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Remove unused instances from the settings file '{bootstrapSettings}'");
+                                Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Remove unused instances from the settings file '{platformsSettings}'");
                                 try
                                 {
-                                    instances = JsonConvert.DeserializeObject<List<Models.ConnectionDetail>>(File.ReadAllText(bootstrapSettings)) ?? new List<Models.ConnectionDetail>();
+                                    instances = JsonConvert.DeserializeObject<List<Models.ConnectionDetail>>(File.ReadAllText(platformsSettings)) ?? new List<Models.ConnectionDetail>();
 
                                     foreach (Models.ConnectionDetail instanceToBeRemoved in instancesToRemove)
                                     {
@@ -763,7 +763,7 @@ namespace Flow
                                                                                                                 e.Properties.ContainsKey(property.Key) && e.Properties[property.Key] == property.Value));
                                     }
 
-                                    File.WriteAllText(bootstrapSettings, JsonConvert.SerializeObject(instances));
+                                    File.WriteAllText(platformsSettings, JsonConvert.SerializeObject(instances));
                                 }
                                 catch (Exception) { }
                             }
@@ -774,7 +774,7 @@ namespace Flow
                     // stop remote platforms not relevant anymore
                     if (unpackedRemotePlatforms.Any())
                     {
-                        Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Stop running remote instances that are not defined in the settings file '{bootstrapSettings}' anymore");
+                        Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(MonitorPlatforms)}: Stop running remote instances that are not defined in the settings file '{platformsSettings}' anymore");
                         foreach (var unpackedRemotePlatform in unpackedRemotePlatforms.ToArray())
                         {
                             if (!instances.Any(e => e.Properties.TryGetValue("Name", out string name) && name.Equals(unpackedRemotePlatform.Key, StringComparison.OrdinalIgnoreCase)))
@@ -867,7 +867,7 @@ namespace Flow
         }
 
         private string appData;
-        private string bootstrapSettings;
+        private string platformsSettings;
         private Task monitorPlatformsTask;
 
         #endregion
