@@ -30,6 +30,7 @@ namespace Flow
         private static readonly object _lockObject = new object();
         private static DateTime _lastCertificateCheck = DateTime.MinValue;
         internal static X509Certificate2 _currentCertificate = null;
+        private static X509Certificate2 _previousCertificate = null;
 
         public static void Main(string[] args)
         {
@@ -245,8 +246,11 @@ namespace Flow
                                                        _currentCertificate.NotAfter < DateTime.Now)) ||
                                                        (DateTime.UtcNow - _lastCertificateCheck).TotalSeconds >= 30)
                                                {
-                                                   _currentCertificate?.Dispose();
-                                                   _currentCertificate = GetCertificate();
+                                                   // a handshake may still use the current certificate, so it is released at the next replacement
+                                                   var certificate = GetCertificate();
+                                                   _previousCertificate?.Dispose();
+                                                   _previousCertificate = _currentCertificate;
+                                                   _currentCertificate = certificate;
                                                    _lastCertificateCheck = DateTime.UtcNow;
                                                }
                                            }

@@ -44,13 +44,15 @@ public class RemotePlatformTests
     public void Monitor_SkipsUnknownNames_AndRefusesPackagesThatLeaveTheFolder()
     {
         var escaping = Packages.Zip(Packages.FlowPackage(("../x", new byte[] { 1 })));
-        using var server = RemoteFlowServer(("site-b", "remote-2", 8, escaping));
+        var unwritable = Packages.FlowPackage(("bin/a.dll", new byte[] { 1 })); // a file in a folder the package lacks
+        using var server = RemoteFlowServer(("site-b", "remote-2", 8, escaping), ("site-c", "remote-3", 9, unwritable));
         using var console = new ConsoleCapture();
         Directory.CreateDirectory(BootstrapHost.Folder);
-        Register(server, "unknown", "site-b");
+        Register(server, "unknown", "site-b", "site-c");
         using var host = new BootstrapHost(keepSettings: true);
 
         WaitFor(() => console.Text.Contains("points outside"));
+        WaitFor(() => console.Text.Contains("Could not find a part of the path")); // the real cause, not a zip error
         Assert.Contains("Could not find a remote platform deployed for 'unknown'", console.Text);
         Assert.False(System.IO.File.Exists(Path.Combine(BootstrapHost.Folder, "x")));
         Assert.Empty(Running(host));

@@ -4,6 +4,7 @@ using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -27,7 +28,7 @@ namespace Flow
         #region > Member Variables <
 
         private CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
-        private Dictionary<string, PlatformProcessInfo> runningPlatforms = new Dictionary<string, PlatformProcessInfo>();
+        private ConcurrentDictionary<string, PlatformProcessInfo> runningPlatforms = new ConcurrentDictionary<string, PlatformProcessInfo>();
 
         #endregion
 
@@ -686,7 +687,8 @@ namespace Flow
                                         string.Join(' ', arguments)
                                     );
 
-                                    // configure the process
+                                    // configure the process, releasing the one that exited
+                                    platformProcess?.Dispose();
                                     platformProcess = new Process();
 
                                     processStartInfo.CreateNoWindow = true;
@@ -861,7 +863,7 @@ namespace Flow
             }
 
             // Stop tracking the process
-            runningPlatforms.Remove(instanceID);
+            runningPlatforms.TryRemove(instanceID, out _);
 
             Logging.Logger.LogDebug($"{nameof(Bootstrap)}.{nameof(StopPlatform)}: Called for instance '{instanceID}' successfully");
         }

@@ -92,7 +92,7 @@ namespace Flow
                     System.IO.File.WriteAllBytes(CombineWithinDirectory(directory, file.Name), file.Content);
                 }
             }
-            catch
+            catch (InvalidOperationException)
             {
                 // Unzip the memory stream, deserialize the first flowPkg entry and place its files inside their respective folders
                 try
