@@ -107,6 +107,7 @@ public class FlowDataTests
         Assert.Equal(U(3, 8, 6), ctx.GetFromDate(Utc, scheme, IntervalType.Weekly));
         Assert.Equal(U(3, 8, 6), ctx.GetToDate(Utc, scheme, IntervalType.Weekly));
         Assert.Equal(U(3, 15, 6), ctx.GetToDate(Utc, scheme, IntervalType.Weekly, 1));
+        Assert.Throws<Exception>(() => ctx.GetToDate(Utc, scheme, IntervalType.Weekly, 2)); // no period two weeks on
         var error = Assert.Throws<Exception>(() => ctx.GetFromDate(U(2, 1, 0), scheme, IntervalType.Weekly));
         Assert.EndsWith("for manual time scheme 'Manual' does not exist.", error.Message);
 
@@ -179,6 +180,7 @@ public class FlowDataTests
         Assert.False(await ctx.IsUserAuthorizedAsync(bob, form));
         Assert.True(await ctx.IsUserAuthorizedAsync(admin, form));
         Assert.False(await ctx.IsUserAuthorizedAsync(null, form));
+        Assert.Equal(System.Data.ConnectionState.Closed, ctx.Database.GetDbConnection().State);
     }
 
     [Fact]
@@ -290,7 +292,7 @@ public class FlowDataTests
         Logger.Transports.Add(log);
         try
         {
-            other.Unpack(Path.Combine(Path.GetTempPath(), $"unpack-{Guid.NewGuid():N}"));
+            Assert.Throws<InvalidDataException>(() => other.Unpack(Path.Combine(Path.GetTempPath(), $"unpack-{Guid.NewGuid():N}")));
             Assert.Contains(log.Errors, e => e.StartsWith("An error occured while trying to unpack the modules."));
         }
         finally
@@ -298,5 +300,7 @@ public class FlowDataTests
             Logger.Transports.Remove(log);
         }
         Assert.StartsWith("An error occured while trying to unpack the modules.", Assert.Throws<Exception>(() => other.GetFlowPackage()).Message);
+        var unwritable = new Package { PackageBinary = Packages.FlowPackage(("bin/a.dll", new byte[] { 1 })) }; // a file in a folder the package lacks
+        Assert.Throws<DirectoryNotFoundException>(() => unwritable.Unpack(Path.Combine(Path.GetTempPath(), $"unpack-{Guid.NewGuid():N}")));
     }
 }

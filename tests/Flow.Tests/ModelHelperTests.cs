@@ -161,6 +161,8 @@ public class ModelHelperTests
         Assert.Equal("Flux", culture.Get("fr-CA"));
         Assert.Equal("Flow", culture.Get("es-ES"));
         Assert.Equal("Flow", culture.Get());
+        Assert.Equal("Flow", culture.Get("e"));
+        Assert.Equal("", new Culture().Set("e", "E").Get("es-ES"));
         Assert.Equal("", new Culture().Set("it-IT", "Flusso").Get("es-ES"));
         Assert.Equal("Pumpe", new Culture().Set("Pump").Set("de-AT", "Pumpe").Get("de-DE")); // "default" is no German culture
 

@@ -230,13 +230,19 @@ SELECT (select COUNT(*) from @GroupIds WHERE GroupID IS NOT NULL) AS GroupCount,
                         AddParameter(command, "@ReportFolderID", chart.ReportFolderID);
                         AddParameter(command, "@UsernameID", username?.UsernameID);
                         Database.OpenConnection();
-
-                        using (DbDataReader result = await command.ExecuteReaderAsync())
+                        try
                         {
-                            if (await result.ReadAsync())
+                            using (DbDataReader result = await command.ExecuteReaderAsync())
                             {
-                                return result is not null && (result.GetInt32(0) == 0 || result.GetInt32(1) > 0);
+                                if (await result.ReadAsync())
+                                {
+                                    return result is not null && (result.GetInt32(0) == 0 || result.GetInt32(1) > 0);
+                                }
                             }
+                        }
+                        finally
+                        {
+                            Database.CloseConnection();
                         }
                     }
 
@@ -286,13 +292,19 @@ SELECT (select COUNT(*) from @GroupIds WHERE GroupID IS NOT NULL) AS GroupCount,
                         AddParameter(command, "@ReportFolderID", dashboard.ReportFolderID);
                         AddParameter(command, "@UsernameID", username?.UsernameID);
                         Database.OpenConnection();
-
-                        using (DbDataReader result = await command.ExecuteReaderAsync())
+                        try
                         {
-                            if (await result.ReadAsync())
+                            using (DbDataReader result = await command.ExecuteReaderAsync())
                             {
-                                return result is not null && (result.GetInt32(0) == 0 || result.GetInt32(1) > 0);
+                                if (await result.ReadAsync())
+                                {
+                                    return result is not null && (result.GetInt32(0) == 0 || result.GetInt32(1) > 0);
+                                }
                             }
+                        }
+                        finally
+                        {
+                            Database.CloseConnection();
                         }
                     }
 
@@ -343,13 +355,19 @@ SELECT (select COUNT(*) from @GroupIds WHERE GroupID IS NOT NULL) AS GroupCount,
                     AddParameter(command, "@FormFolderID", form.FormFolderID);
                     AddParameter(command, "@UsernameID", username.UsernameID);
                     Database.OpenConnection();
-
-                    using (DbDataReader result = await command.ExecuteReaderAsync())
+                    try
                     {
-                        if (await result.ReadAsync())
+                        using (DbDataReader result = await command.ExecuteReaderAsync())
                         {
-                            return result is not null && (result.GetInt32(0) == 0 || result.GetInt32(1) > 0);
+                            if (await result.ReadAsync())
+                            {
+                                return result is not null && (result.GetInt32(0) == 0 || result.GetInt32(1) > 0);
+                            }
                         }
+                    }
+                    finally
+                    {
+                        Database.CloseConnection();
                     }
                 }
             }

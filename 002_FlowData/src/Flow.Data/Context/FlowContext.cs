@@ -141,8 +141,7 @@ namespace Flow.Data
                 TimePeriod timePeriod = TimePeriods
                     .Where(e => e.IntervalTypeID == intervalType && fromDate < e.PeriodEnd && e.TimePeriodTimeSchemes.Any(ts => ts.TimeSchemeID == timeScheme.TimeSchemeID))
                     .OrderBy(e => e.PeriodStart)
-                    .Take(futureIntervals + 1) // +1 Because we need the interval which contains fromDate
-                    .OrderByDescending(e => e.PeriodStart)
+                    .Skip(futureIntervals) // the first is the interval which contains fromDate
                     .FirstOrDefault();
 
                 if (timePeriod == null)

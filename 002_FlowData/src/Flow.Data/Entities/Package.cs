@@ -99,7 +99,7 @@ namespace Flow.Data
                 }
 
                 // Unzip compressed package
-                catch
+                catch (InvalidOperationException)
                 {
                     try
                     {
@@ -142,6 +142,7 @@ namespace Flow.Data
                     catch (System.Exception e)
                     {
                         Logger.LogError("An error occured while trying to unpack the modules.\r\n\r\n" + e.ToString());
+                        throw;
                     }
                 }
             }

@@ -29,7 +29,7 @@ public class Culture: Dictionary<string, string>
         {
             foreach (var language in Keys)
             {
-                if (!language.Equals("default", StringComparison.OrdinalIgnoreCase) && language.Substring(0, 2).Equals(culture.Substring(0, 2), StringComparison.OrdinalIgnoreCase) 
+                if (!language.Equals("default", StringComparison.OrdinalIgnoreCase) && string.Compare(language, 0, culture, 0, 2, StringComparison.OrdinalIgnoreCase) == 0 
                 && TryGetValue(language, out s))
                 {
                     return s;
