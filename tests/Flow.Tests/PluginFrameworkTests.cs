@@ -42,6 +42,7 @@ public class PluginFrameworkTests
         try
         {
             Assert.Equal("2024/05/01 07:00:00.123", PlaceholderReplacement.CreateTimeBasedMeasureValue("[PeriodEndUTC]", value, period, DateTimePrecision.MilliSecond).Item2["@FlowParameter_periodendutc"]);
+            Assert.Equal("2024/05/01 06:00:00.123", PlaceholderReplacement.CreateTimeBasedMeasureValueComment("[MeasureCommentDateTimeUTC]", new MeasureValueComment { DateTime = start }, new()).Item2["@FlowParameter_measurecommentdatetimeutc"]);
         }
         finally
         {
@@ -57,7 +58,7 @@ public class PluginFrameworkTests
         var eventValue = new MeasureEventPeriodValue { MeasureEventPeriodValueID = 11, Value = 7, EventAttributes = new() { ["Batch No"] = "B7" } };
         Replaced(PlaceholderReplacement.CreateEventBasedMeasureValue("'[EventAttribute(\"Batch No\")]' [MeasureEventPeriodValue] [EventSchemeName] '[PeriodEndUTC]'", eventValue, eventPeriod, DateTimePrecision.MilliSecond),
             "@FlowParameter_EventAttribute_batch_no @FlowParameter_measureeventperiodvalue @FlowParameter_eventschemename @FlowParameter_periodendutc",
-            ("@FlowParameter_EventAttribute_batch_no", "B7"), ("@FlowParameter_measureeventperiodvalue", 7.0), ("@FlowParameter_eventschemename", "Batches"), ("@FlowParameter_periodendutc", ""));
+            ("@FlowParameter_EventAttribute_batch_no", "B7"), ("@FlowParameter_measureeventperiodvalue", 7.0), ("@FlowParameter_eventschemename", "Batches"), ("@FlowParameter_periodendutc", DBNull.Value));
         Replaced(PlaceholderReplacement.CreateEventBasedMeasureValueComment("[MeasureCommentUsername] [MeasureCommentMeasureValueID]", new MeasureEventPeriodValueComment { Username = "ann", MeasureEventPeriodValueId = 11 }),
             "@FlowParameter_measurecommentusername @FlowParameter_measurecommentmeasurevalueid", ("@FlowParameter_measurecommentusername", "ann"), ("@FlowParameter_measurecommentmeasurevalueid", 11L));
 
@@ -89,6 +90,7 @@ public class PluginFrameworkTests
     private class TagConfigPlugin : RealtimeWithTagConfigBase
     {
         public List<string> Applied { get; } = new();
+        [Flow.Plugin.Realtime.ModelAttributes("Area", "UOM")] public string Area { get; set; }
         public override void ApplyTagConfig() => Applied.AddRange(Tags.Select(t => t.Reference));
         public override void Start() => OnValueChanged(Tags.First().Reference, new RawValue { Value = 1.5 });
         public override void Stop() { }
@@ -123,6 +125,8 @@ public class PluginFrameworkTests
         Assert.Equal(new[] { "T1", "T2" }, tagConfig.Applied);
         Assert.Equal(new[] { ("T1", (double?)1.5) }, values);
         Assert.Equal("Tags", realtime.GetFolders(new[] { new RealtimeItem { Reference = "T1" } }).Single().Name);
+        Assert.Equal(new[] { "Area", "UOM" }, typeof(TagConfigPlugin).GetProperty("Area").GetCustomAttributes(false).OfType<Flow.Plugin.Realtime.ModelAttributes>().Single().ModelAttributesFunction);
+        Assert.Throws<ArgumentNullException>(() => new Flow.Plugin.ReportServer.ReportServerTypeDescriptorAttribute(null, "", default, default, default, default));
 
         IRealtime metaData = new MetaDataPlugin();
         var changes = new List<TagMetaDataChangedEventArgs>();

@@ -6,9 +6,9 @@ namespace Flow.Plugin.DataSource
    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false, Inherited = false)]
    public class ModelAttributes : Attribute
    {
-      public ModelAttributes(List<string> ModelAttributesFunction)
+      public ModelAttributes(params string[] ModelAttributesFunction)
       {
-         this.ModelAttributesFunction = ModelAttributesFunction;
+         this.ModelAttributesFunction = new List<string>(ModelAttributesFunction);
       }
 
       public List<string> ModelAttributesFunction { get; private set; }

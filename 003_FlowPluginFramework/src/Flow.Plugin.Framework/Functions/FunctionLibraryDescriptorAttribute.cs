@@ -14,7 +14,7 @@ namespace Flow.Plugin.Functions
 
         public FunctionLibraryDescriptorAttribute(string Name, string Description)
         {
-            if (string.IsNullOrEmpty(Name.Replace(" ", "")))
+            if (string.IsNullOrEmpty(Name?.Replace(" ", "")))
                 throw new ArgumentNullException("Name");
             this.name = Name;
             this.description = Description;

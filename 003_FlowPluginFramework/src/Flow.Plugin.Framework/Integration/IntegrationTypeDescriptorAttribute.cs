@@ -16,7 +16,7 @@ namespace Flow.Plugin.Integration
 
         public IntegrationTypeDescriptorAttribute(string name, string description)
         {
-            if (string.IsNullOrEmpty(name.Replace(" ", "")))
+            if (string.IsNullOrEmpty(name?.Replace(" ", "")))
                 throw new ArgumentNullException("Name");
             _name = name;
             _description = description;

@@ -91,7 +91,7 @@ namespace Flow.Plugin.Limit
 
         public LimitTypeDescriptorAttribute(string Name, string Description)
         {
-            if (string.IsNullOrEmpty(Name.Replace(" ", "")))
+            if (string.IsNullOrEmpty(Name?.Replace(" ", "")))
                 throw new ArgumentNullException("Name");
             name = Name;
             description = Description;

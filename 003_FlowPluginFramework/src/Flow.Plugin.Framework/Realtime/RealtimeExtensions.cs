@@ -83,9 +83,9 @@ namespace Flow.Plugin.Realtime
         #endregion
         #region constructor
 
-        public ModelAttributes(System.Collections.Generic.List<string> ModelAttributesFunction)
+        public ModelAttributes(params string[] ModelAttributesFunction)
         {
-            this.ModelAttributesFunction = ModelAttributesFunction;
+            this.ModelAttributesFunction = new System.Collections.Generic.List<string>(ModelAttributesFunction);
         }
 
         #endregion

@@ -58,7 +58,7 @@ namespace Flow.Plugin.ReportServer
 
         public ReportServerTypeDescriptorAttribute(string Name, string Description, DeployFrom DeployFrom, TimeBasedDefinitionType TimeBasedDefinitionTypes, EventBasedDefinitionType EventBasedDefinitionTypes, DashboardDefinitionType DashboardDefinitionTypes)
         {
-            if (string.IsNullOrEmpty(Name.Replace(" ", "")))
+            if (string.IsNullOrEmpty(Name?.Replace(" ", "")))
                 throw new ArgumentNullException("Name");
             name = Name;
             description = Description;

@@ -203,10 +203,10 @@ namespace Flow.Plugin.Consumer.Common
                             parameterValues[paramName] = measureValueComment.Comment?.Escape();
                             break;
                         case "measurecommentdatetime":
-                            parameterValues[paramName] = measureValueComment.DateTime.ToLocalTime().ToString();
+                            parameterValues[paramName] = measureValueComment.DateTime.ToLocalTime().ToMilliSecondDateTimeString();
                             break;
                         case "measurecommentdatetimeutc":
-                            parameterValues[paramName] = measureValueComment.DateTime.ToString();
+                            parameterValues[paramName] = measureValueComment.DateTime.ToMilliSecondDateTimeString();
                             break;
                         case "measurecommentmeasurevaluecommentid":
                             parameterValues[paramName] = measureValueComment.MeasureValueCommentId;
@@ -280,13 +280,13 @@ namespace Flow.Plugin.Consumer.Common
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? measureValue.DateTime.ToFullDateTimeString() : measureValue.DateTime.ToMilliSecondDateTimeString();
                             break;
                         case "periodend":
-                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToLocalTime().ToMilliSecondDateTimeString()) : DBNull.Value.ToString();
+                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToLocalTime().ToMilliSecondDateTimeString()) : DBNull.Value;
                             break;
                         case "periodstart":
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodStart.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodStart.ToLocalTime().ToMilliSecondDateTimeString();
                             break;
                         case "periodendutc":
-                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToMilliSecondDateTimeString()) : DBNull.Value.ToString();
+                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToMilliSecondDateTimeString()) : DBNull.Value;
                             break;
                         case "periodstartutc":
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodStart.ToFullDateTimeString() : eventPeriod.PeriodStart.ToMilliSecondDateTimeString();
@@ -350,10 +350,10 @@ namespace Flow.Plugin.Consumer.Common
                             parameterValues[paramName] = measureValueComment.Comment?.Escape();
                             break;
                         case "measurecommentdatetime":
-                            parameterValues[paramName] = measureValueComment.DateTime.ToLocalTime().ToString();
+                            parameterValues[paramName] = measureValueComment.DateTime.ToLocalTime().ToMilliSecondDateTimeString();
                             break;
                         case "measurecommentdatetimeutc":
-                            parameterValues[paramName] = measureValueComment.DateTime.ToString();
+                            parameterValues[paramName] = measureValueComment.DateTime.ToMilliSecondDateTimeString();
                             break;
                         case "measurecommentmeasurevalueid":
                             parameterValues[paramName] = measureValueComment.MeasureEventPeriodValueId;
@@ -449,13 +449,13 @@ namespace Flow.Plugin.Consumer.Common
                     switch (property)
                     {
                         case "periodend":
-                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToLocalTime().ToMilliSecondDateTimeString()) : DBNull.Value.ToString();
+                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToLocalTime().ToMilliSecondDateTimeString()) : DBNull.Value;
                             break;
                         case "periodstart":
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodStart.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodStart.ToLocalTime().ToMilliSecondDateTimeString();
                             break;
                         case "periodendutc":
-                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToMilliSecondDateTimeString()) : DBNull.Value.ToString();
+                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToMilliSecondDateTimeString()) : DBNull.Value;
                             break;
                         case "periodstartutc":
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodStart.ToFullDateTimeString() : eventPeriod.PeriodStart.ToMilliSecondDateTimeString();
@@ -537,13 +537,13 @@ namespace Flow.Plugin.Consumer.Common
                             parameterValues[paramName] = eventAttributeValue.Version;
                             break;
                         case "eventperiodend":
-                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToLocalTime().ToMilliSecondDateTimeString()) : DBNull.Value.ToString();
+                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToLocalTime().ToMilliSecondDateTimeString()) : DBNull.Value;
                             break;
                         case "eventperiodstart":
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodStart.ToLocalTime().ToFullDateTimeString() : eventPeriod.PeriodStart.ToLocalTime().ToMilliSecondDateTimeString();
                             break;
                         case "eventperiodendutc":
-                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToMilliSecondDateTimeString()) : DBNull.Value.ToString();
+                            parameterValues[paramName] = eventPeriod.PeriodEnd.HasValue ? (DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodEnd.Value.ToFullDateTimeString() : eventPeriod.PeriodEnd.Value.ToMilliSecondDateTimeString()) : DBNull.Value;
                             break;
                         case "eventperiodstartutc":
                             parameterValues[paramName] = DateTimePrecision == DateTimePrecision.NanoSecond ? eventPeriod.PeriodStart.ToFullDateTimeString() : eventPeriod.PeriodStart.ToMilliSecondDateTimeString();
