@@ -286,6 +286,18 @@ public class FlowDataTests
             Assert.Equal("a.dll", package.GetFlowPackage().Folders[0].Files[0].Name);
             Directory.Delete(folder, true);
         }
+        var onlyFolders = new FlowPackage { Name = "OnlyFolders", Version = "1", ComponentType = ComponentType.Engine, Folders = new[] { new Folder { Name = "bin", Files = new[] { new Data.File { Name = "tool.txt", Content = new byte[] { 4 } } } } } };
+        using (var stream = new MemoryStream())
+        {
+            new System.Xml.Serialization.XmlSerializer(typeof(FlowPackage)).Serialize(stream, onlyFolders);
+            foreach (byte[] binary in new[] { stream.ToArray(), Packages.Zip(stream.ToArray()) })
+            {
+                string folder = Path.Combine(Path.GetTempPath(), $"unpack-{Guid.NewGuid():N}");
+                new Package { PackageBinary = binary }.Unpack(folder);
+                Assert.Equal(new byte[] { 4 }, System.IO.File.ReadAllBytes(Path.Combine(folder, "bin", "tool.txt")));
+                Directory.Delete(folder, true);
+            }
+        }
 
         Package other = ctx.Packages.First(e => e.PackageID == otherId);
         var log = new CapturedLog();

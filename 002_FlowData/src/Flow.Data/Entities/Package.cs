@@ -90,11 +90,14 @@ namespace Flow.Data
 
                     // Write all root files
                     Logger.LogDebug($"{nameof(Package)}.{nameof(Unpack)}: Write files to '{Directory}'");
-                    foreach (var f in package.Files)
+                    if (package.Files != null)
                     {
-                        var fName = System.IO.Path.Combine(Directory, f.Name);
-                        Logger.LogDebug($"{nameof(Package)}.{nameof(Unpack)}: Write file '{f.Name}' to '{Directory}'");
-                        System.IO.File.WriteAllBytes(fName, f.Content);
+                        foreach (var f in package.Files)
+                        {
+                            var fName = System.IO.Path.Combine(Directory, f.Name);
+                            Logger.LogDebug($"{nameof(Package)}.{nameof(Unpack)}: Write file '{f.Name}' to '{Directory}'");
+                            System.IO.File.WriteAllBytes(fName, f.Content);
+                        }
                     }
                 }
 
@@ -130,11 +133,14 @@ namespace Flow.Data
 
                                 // Write all root files
                                 Logger.LogDebug($"{nameof(Package)}.{nameof(Unpack)}: Write files to '{Directory}'");
-                                foreach (var f in package.Files)
+                                if (package.Files != null)
                                 {
-                                    var fName = System.IO.Path.Combine(Directory, f.Name);
-                                    Logger.LogDebug($"{nameof(Package)}.{nameof(Unpack)}: Write file '{f.Name}' to '{Directory}'");
-                                    System.IO.File.WriteAllBytes(fName, f.Content);
+                                    foreach (var f in package.Files)
+                                    {
+                                        var fName = System.IO.Path.Combine(Directory, f.Name);
+                                        Logger.LogDebug($"{nameof(Package)}.{nameof(Unpack)}: Write file '{f.Name}' to '{Directory}'");
+                                        System.IO.File.WriteAllBytes(fName, f.Content);
+                                    }
                                 }
                             }
                         }
